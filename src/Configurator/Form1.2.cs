@@ -8,8 +8,8 @@ using System.Reflection;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using Configurator.Encoders;
-using static Configurator.Encoders.Multizone_HW1;
+using Encoders;
+using static Encoders.Multizone_HW1;
 
 #endregion
 

@@ -6,14 +6,8 @@ using System.Threading;
 using System.Net.Sockets;
 using System.Xml;
 using System.Drawing;
-using Multizone_III;
-using MergedCell;
-using ToolTipPlus;
-using EnumTypes;
-using CheckConflict;
 using System.Globalization;
 using SWLoader;
-using Equals1;
 
 namespace Configurator
 {
