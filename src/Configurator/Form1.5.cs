@@ -347,8 +347,11 @@ namespace Configurator
             if ((name == "dataGridViewCheckBoxColumn1") || (name == "dataGridViewCheckBoxColumn3") || (name == "dataGridViewCheckBoxColumn4"))
             {
                 bool check = Convert.ToBoolean(dataGridView3.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                // Detached while the two rows are written, so the writes do not re-enter it.
+                dataGridView3.CellValueChanged -= dataGridView3_CellValueChanged;
                 dataGridView3.Rows[0].Cells[name].Value = check;
                 dataGridView3.Rows[1].Cells[name].Value = check;
+                dataGridView3.CellValueChanged += dataGridView3_CellValueChanged;
             }
         }
         private void dataGridView6_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -366,8 +369,10 @@ namespace Configurator
             if ((name == "dataGridViewCheckBoxColumn7") || (name == "dataGridViewCheckBoxColumn9") || (name == "dataGridViewCheckBoxColumn10"))
             {
                 bool check = Convert.ToBoolean(dataGridView6.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                dataGridView6.CellValueChanged -= dataGridView6_CellValueChanged;
                 dataGridView6.Rows[0].Cells[name].Value = check;
                 dataGridView6.Rows[1].Cells[name].Value = check;
+                dataGridView6.CellValueChanged += dataGridView6_CellValueChanged;
             }
         }
         
