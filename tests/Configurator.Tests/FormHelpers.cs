@@ -182,7 +182,8 @@ namespace Configurator.Tests
     /// </summary>
     class DeviceStandIn : IDisposable
     {
-        public static readonly string Dir = Path.GetDirectoryName(typeof(DeviceStandIn).Assembly.Location);
+        // CodeBase, not Location: the runner runs a shadow copy of this assembly.
+        public static readonly string Dir = Path.GetDirectoryName(new Uri(typeof(DeviceStandIn).Assembly.CodeBase).LocalPath);
         public static readonly string Root = Path.GetFullPath(Path.Combine(Dir, "../../../../.."));
         public readonly string Log = Path.GetTempFileName();
         Process process;
@@ -223,6 +224,9 @@ namespace Configurator.Tests
 
         public PtyPair()
         {
+            // A killed socat leaves its links behind.
+            File.Delete(Port);
+            File.Delete(Far);
             socat = DeviceStandIn.Start("socat", "pty,raw,echo=0,link=" + Port + " pty,raw,echo=0,link=" + Far);
             if (!Ui.WaitFor(() => File.Exists(Port) && File.Exists(Far), 5000))
                 throw new InvalidOperationException("socat made no pty pair");
