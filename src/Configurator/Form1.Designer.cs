@@ -622,14 +622,14 @@ namespace Configurator
             this.call.HeaderText = "Звонок";
             this.call.Name = "call";
             this.call.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.call.Width = 45;
+            this.call.Width = 52;
             // 
             // sms
             // 
             this.sms.HeaderText = "SMS";
             this.sms.Name = "sms";
             this.sms.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.sms.Width = 45;
+            this.sms.Width = 52;
             // 
             // owner_z1
             // 
@@ -664,7 +664,7 @@ namespace Configurator
             this.owner_ext_adc.HeaderText = "Вольт-метр";
             this.owner_ext_adc.Name = "owner_ext_adc";
             this.owner_ext_adc.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.owner_ext_adc.Width = 45;
+            this.owner_ext_adc.Width = 52;
             // 
             // owner_w1
             // 
@@ -755,35 +755,35 @@ namespace Configurator
             this.owner_low_sig.HeaderText = "Слабый";
             this.owner_low_sig.Name = "owner_low_sig";
             this.owner_low_sig.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.owner_low_sig.Width = 45;
+            this.owner_low_sig.Width = 52;
             // 
             // owner_no_sig
             // 
             this.owner_no_sig.HeaderText = "Нет";
             this.owner_no_sig.Name = "owner_no_sig";
             this.owner_no_sig.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.owner_no_sig.Width = 45;
+            this.owner_no_sig.Width = 52;
             // 
             // owner_temp
             // 
             this.owner_temp.HeaderText = "Темпер.";
             this.owner_temp.Name = "owner_temp";
             this.owner_temp.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.owner_temp.Width = 45;
+            this.owner_temp.Width = 52;
             // 
             // owner_power
             // 
             this.owner_power.HeaderText = "Питание";
             this.owner_power.Name = "owner_power";
             this.owner_power.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.owner_power.Width = 45;
+            this.owner_power.Width = 52;
             // 
             // owner_alarm_button
             // 
             this.owner_alarm_button.HeaderText = "Трев. кнопка";
             this.owner_alarm_button.Name = "owner_alarm_button";
             this.owner_alarm_button.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.owner_alarm_button.Width = 45;
+            this.owner_alarm_button.Width = 52;
             // 
             // action_on_answer
             // 
@@ -867,63 +867,63 @@ namespace Configurator
             this.c_auto_answer.HeaderText = "Авто-ответ";
             this.c_auto_answer.Name = "c_auto_answer";
             this.c_auto_answer.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.c_auto_answer.Width = 45;
+            this.c_auto_answer.Width = 52;
             // 
             // c_on_off_alarm
             // 
             this.c_on_off_alarm.HeaderText = "Пост/ снят";
             this.c_on_off_alarm.Name = "c_on_off_alarm";
             this.c_on_off_alarm.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.c_on_off_alarm.Width = 45;
+            this.c_on_off_alarm.Width = 52;
             // 
             // c_on_1
             // 
             this.c_on_1.HeaderText = "Выход 1";
             this.c_on_1.Name = "c_on_1";
             this.c_on_1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.c_on_1.Width = 45;
+            this.c_on_1.Width = 52;
             // 
             // c_on_2
             // 
             this.c_on_2.HeaderText = "Выход 2";
             this.c_on_2.Name = "c_on_2";
             this.c_on_2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.c_on_2.Width = 45;
+            this.c_on_2.Width = 52;
             // 
             // c_on_3
             // 
             this.c_on_3.HeaderText = "Выход 3";
             this.c_on_3.Name = "c_on_3";
             this.c_on_3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.c_on_3.Width = 45;
+            this.c_on_3.Width = 52;
             // 
             // c_on_4
             // 
             this.c_on_4.HeaderText = "Выход 4";
             this.c_on_4.Name = "c_on_4";
             this.c_on_4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.c_on_4.Width = 45;
+            this.c_on_4.Width = 52;
             // 
             // c_on_alarm
             // 
             this.c_on_alarm.HeaderText = "Вкл. тревогу";
             this.c_on_alarm.Name = "c_on_alarm";
             this.c_on_alarm.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.c_on_alarm.Width = 45;
+            this.c_on_alarm.Width = 52;
             // 
             // c_off_alarm
             // 
             this.c_off_alarm.HeaderText = "Выкл. тревогу";
             this.c_off_alarm.Name = "c_off_alarm";
             this.c_off_alarm.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.c_off_alarm.Width = 45;
+            this.c_off_alarm.Width = 52;
             // 
             // c_set
             // 
             this.c_set.HeaderText = "Настройка";
             this.c_set.Name = "c_set";
             this.c_set.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.c_set.Width = 45;
+            this.c_set.Width = 52;
             // 
             // dataGridView5
             // 
@@ -1213,7 +1213,7 @@ namespace Configurator
             this.monitor.HeaderText = "Охрана";
             this.monitor.Name = "monitor";
             this.monitor.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.monitor.Width = 45;
+            this.monitor.Width = 52;
             // 
             // type
             // 
@@ -1232,35 +1232,35 @@ namespace Configurator
             this.call_dur.HeaderText = "Звонок";
             this.call_dur.Name = "call_dur";
             this.call_dur.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.call_dur.Width = 45;
+            this.call_dur.Width = 52;
             // 
             // sms_send
             // 
             this.sms_send.HeaderText = "SMS";
             this.sms_send.Name = "sms_send";
             this.sms_send.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.sms_send.Width = 45;
+            this.sms_send.Width = 52;
             // 
             // on_gurd_monitor
             // 
             this.on_gurd_monitor.HeaderText = "Под охраной";
             this.on_gurd_monitor.Name = "on_gurd_monitor";
             this.on_gurd_monitor.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.on_gurd_monitor.Width = 45;
+            this.on_gurd_monitor.Width = 52;
             // 
             // off_guard_monitor
             // 
             this.off_guard_monitor.HeaderText = "Без охраны";
             this.off_guard_monitor.Name = "off_guard_monitor";
             this.off_guard_monitor.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.off_guard_monitor.Width = 45;
+            this.off_guard_monitor.Width = 52;
             // 
             // should_be_closed
             // 
             this.should_be_closed.HeaderText = "Норм. закрыт";
             this.should_be_closed.Name = "should_be_closed";
             this.should_be_closed.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.should_be_closed.Width = 45;
+            this.should_be_closed.Width = 52;
             // 
             // offset
             // 
@@ -1292,7 +1292,7 @@ namespace Configurator
             this.zone_guard_delay.HeaderText = "Вкл.";
             this.zone_guard_delay.Name = "zone_guard_delay";
             this.zone_guard_delay.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.zone_guard_delay.Width = 45;
+            this.zone_guard_delay.Width = 52;
             // 
             // zone_notification_delay
             // 
@@ -1306,7 +1306,7 @@ namespace Configurator
             this.zone_notification_delay_on.HeaderText = "Вкл.";
             this.zone_notification_delay_on.Name = "zone_notification_delay_on";
             this.zone_notification_delay_on.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.zone_notification_delay_on.Width = 45;
+            this.zone_notification_delay_on.Width = 52;
             // 
             // z_auto_check_time
             // 
@@ -1320,7 +1320,7 @@ namespace Configurator
             this.z_auto_check_time_on.HeaderText = "Вкл.";
             this.z_auto_check_time_on.Name = "z_auto_check_time_on";
             this.z_auto_check_time_on.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.z_auto_check_time_on.Width = 45;
+            this.z_auto_check_time_on.Width = 52;
             // 
             // status
             // 
@@ -1404,35 +1404,35 @@ namespace Configurator
             this.wireless_on_guard.HeaderText = "Охрана";
             this.wireless_on_guard.Name = "wireless_on_guard";
             this.wireless_on_guard.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.wireless_on_guard.Width = 45;
+            this.wireless_on_guard.Width = 52;
             // 
             // wireless_call
             // 
             this.wireless_call.HeaderText = "Звонок";
             this.wireless_call.Name = "wireless_call";
             this.wireless_call.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.wireless_call.Width = 45;
+            this.wireless_call.Width = 52;
             // 
             // wireless_sms
             // 
             this.wireless_sms.HeaderText = "SMS";
             this.wireless_sms.Name = "wireless_sms";
             this.wireless_sms.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.wireless_sms.Width = 45;
+            this.wireless_sms.Width = 52;
             // 
             // wireless_on_guard_monitor
             // 
             this.wireless_on_guard_monitor.HeaderText = "Под охраной";
             this.wireless_on_guard_monitor.Name = "wireless_on_guard_monitor";
             this.wireless_on_guard_monitor.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.wireless_on_guard_monitor.Width = 45;
+            this.wireless_on_guard_monitor.Width = 52;
             // 
             // wireless_off_guard_monitor
             // 
             this.wireless_off_guard_monitor.HeaderText = "Без охраны";
             this.wireless_off_guard_monitor.Name = "wireless_off_guard_monitor";
             this.wireless_off_guard_monitor.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.wireless_off_guard_monitor.Width = 45;
+            this.wireless_off_guard_monitor.Width = 52;
             // 
             // wireless_alarm_delay_time
             // 
@@ -1446,7 +1446,7 @@ namespace Configurator
             this.wireless_alarm_delay_time_is_on.HeaderText = "Вкл.";
             this.wireless_alarm_delay_time_is_on.Name = "wireless_alarm_delay_time_is_on";
             this.wireless_alarm_delay_time_is_on.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.wireless_alarm_delay_time_is_on.Width = 45;
+            this.wireless_alarm_delay_time_is_on.Width = 52;
             // 
             // wireless_on_guard_delay_time
             // 
@@ -1460,7 +1460,7 @@ namespace Configurator
             this.wireless_on_guard_delay_time_is_on.HeaderText = "Вкл.";
             this.wireless_on_guard_delay_time_is_on.Name = "wireless_on_guard_delay_time_is_on";
             this.wireless_on_guard_delay_time_is_on.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.wireless_on_guard_delay_time_is_on.Width = 45;
+            this.wireless_on_guard_delay_time_is_on.Width = 52;
             // 
             // wireless_ignore_time
             // 
@@ -1474,7 +1474,7 @@ namespace Configurator
             this.wireless_ignore_time_is_on.HeaderText = "Вкл.";
             this.wireless_ignore_time_is_on.Name = "wireless_ignore_time_is_on";
             this.wireless_ignore_time_is_on.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.wireless_ignore_time_is_on.Width = 45;
+            this.wireless_ignore_time_is_on.Width = 52;
             // 
             // wireless_group_no
             // 
@@ -1557,42 +1557,42 @@ namespace Configurator
             this.dataGridViewCheckBoxColumn1.HeaderText = "Охрана";
             this.dataGridViewCheckBoxColumn1.Name = "dataGridViewCheckBoxColumn1";
             this.dataGridViewCheckBoxColumn1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewCheckBoxColumn1.Width = 45;
+            this.dataGridViewCheckBoxColumn1.Width = 52;
             // 
             // dataGridViewComboBoxColumn2
             // 
             this.dataGridViewComboBoxColumn2.HeaderText = "Звонок";
             this.dataGridViewComboBoxColumn2.Name = "dataGridViewComboBoxColumn2";
             this.dataGridViewComboBoxColumn2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewComboBoxColumn2.Width = 45;
+            this.dataGridViewComboBoxColumn2.Width = 52;
             // 
             // dataGridViewCheckBoxColumn2
             // 
             this.dataGridViewCheckBoxColumn2.HeaderText = "SMS";
             this.dataGridViewCheckBoxColumn2.Name = "dataGridViewCheckBoxColumn2";
             this.dataGridViewCheckBoxColumn2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewCheckBoxColumn2.Width = 45;
+            this.dataGridViewCheckBoxColumn2.Width = 52;
             // 
             // dataGridViewCheckBoxColumn3
             // 
             this.dataGridViewCheckBoxColumn3.HeaderText = "Под охраной";
             this.dataGridViewCheckBoxColumn3.Name = "dataGridViewCheckBoxColumn3";
             this.dataGridViewCheckBoxColumn3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewCheckBoxColumn3.Width = 45;
+            this.dataGridViewCheckBoxColumn3.Width = 52;
             // 
             // dataGridViewCheckBoxColumn4
             // 
             this.dataGridViewCheckBoxColumn4.HeaderText = "Без охраны";
             this.dataGridViewCheckBoxColumn4.Name = "dataGridViewCheckBoxColumn4";
             this.dataGridViewCheckBoxColumn4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewCheckBoxColumn4.Width = 45;
+            this.dataGridViewCheckBoxColumn4.Width = 52;
             // 
             // dataGridViewCheckBoxColumn5
             // 
             this.dataGridViewCheckBoxColumn5.HeaderText = "Норм. закрыт";
             this.dataGridViewCheckBoxColumn5.Name = "dataGridViewCheckBoxColumn5";
             this.dataGridViewCheckBoxColumn5.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewCheckBoxColumn5.Width = 45;
+            this.dataGridViewCheckBoxColumn5.Width = 52;
             // 
             // dataGridViewTextBoxColumn3
             // 
@@ -1624,7 +1624,7 @@ namespace Configurator
             this.adc_guard_offset.HeaderText = "Вкл.";
             this.adc_guard_offset.Name = "adc_guard_offset";
             this.adc_guard_offset.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.adc_guard_offset.Width = 45;
+            this.adc_guard_offset.Width = 52;
             // 
             // adc_notification_offset
             // 
@@ -1638,7 +1638,7 @@ namespace Configurator
             this.adc_notification_offset_on.HeaderText = "Вкл.";
             this.adc_notification_offset_on.Name = "adc_notification_offset_on";
             this.adc_notification_offset_on.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.adc_notification_offset_on.Width = 45;
+            this.adc_notification_offset_on.Width = 52;
             // 
             // a_auto_check_time
             // 
@@ -1652,7 +1652,7 @@ namespace Configurator
             this.a_auto_check_time_on.HeaderText = "Вкл.";
             this.a_auto_check_time_on.Name = "a_auto_check_time_on";
             this.a_auto_check_time_on.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.a_auto_check_time_on.Width = 45;
+            this.a_auto_check_time_on.Width = 52;
             // 
             // volt
             // 
@@ -1755,7 +1755,7 @@ namespace Configurator
             this.temp_state.HeaderText = "Охрана";
             this.temp_state.Name = "temp_state";
             this.temp_state.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.temp_state.Width = 45;
+            this.temp_state.Width = 52;
             // 
             // temp_treshold
             // 
@@ -1776,35 +1776,35 @@ namespace Configurator
             this.temp_call_time.HeaderText = "Звонок";
             this.temp_call_time.Name = "temp_call_time";
             this.temp_call_time.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.temp_call_time.Width = 45;
+            this.temp_call_time.Width = 52;
             // 
             // temp_sms
             // 
             this.temp_sms.HeaderText = "SMS";
             this.temp_sms.Name = "temp_sms";
             this.temp_sms.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.temp_sms.Width = 45;
+            this.temp_sms.Width = 52;
             // 
             // temp_on_guard
             // 
             this.temp_on_guard.HeaderText = "Под охраной";
             this.temp_on_guard.Name = "temp_on_guard";
             this.temp_on_guard.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.temp_on_guard.Width = 45;
+            this.temp_on_guard.Width = 52;
             // 
             // temp_off_guard
             // 
             this.temp_off_guard.HeaderText = "Без охраны";
             this.temp_off_guard.Name = "temp_off_guard";
             this.temp_off_guard.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.temp_off_guard.Width = 45;
+            this.temp_off_guard.Width = 52;
             // 
             // temp_should_be_closed
             // 
             this.temp_should_be_closed.HeaderText = "Норм. закрыт";
             this.temp_should_be_closed.Name = "temp_should_be_closed";
             this.temp_should_be_closed.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.temp_should_be_closed.Width = 45;
+            this.temp_should_be_closed.Width = 52;
             // 
             // temp_filter_time
             // 
@@ -1836,7 +1836,7 @@ namespace Configurator
             this.temp_ignore_on.HeaderText = "Вкл.";
             this.temp_ignore_on.Name = "temp_ignore_on";
             this.temp_ignore_on.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.temp_ignore_on.Width = 45;
+            this.temp_ignore_on.Width = 52;
             // 
             // temp_curr
             // 
@@ -1924,7 +1924,7 @@ namespace Configurator
             this.dataGridViewCheckBoxColumn7.HeaderText = "Охрана";
             this.dataGridViewCheckBoxColumn7.Name = "dataGridViewCheckBoxColumn7";
             this.dataGridViewCheckBoxColumn7.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewCheckBoxColumn7.Width = 45;
+            this.dataGridViewCheckBoxColumn7.Width = 52;
             // 
             // dataGridViewTextBoxColumn10
             // 
@@ -1938,35 +1938,35 @@ namespace Configurator
             this.dataGridViewComboBoxColumn3.HeaderText = "Звонок";
             this.dataGridViewComboBoxColumn3.Name = "dataGridViewComboBoxColumn3";
             this.dataGridViewComboBoxColumn3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewComboBoxColumn3.Width = 45;
+            this.dataGridViewComboBoxColumn3.Width = 52;
             // 
             // dataGridViewCheckBoxColumn8
             // 
             this.dataGridViewCheckBoxColumn8.HeaderText = "SMS";
             this.dataGridViewCheckBoxColumn8.Name = "dataGridViewCheckBoxColumn8";
             this.dataGridViewCheckBoxColumn8.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewCheckBoxColumn8.Width = 45;
+            this.dataGridViewCheckBoxColumn8.Width = 52;
             // 
             // dataGridViewCheckBoxColumn9
             // 
             this.dataGridViewCheckBoxColumn9.HeaderText = "Под охраной";
             this.dataGridViewCheckBoxColumn9.Name = "dataGridViewCheckBoxColumn9";
             this.dataGridViewCheckBoxColumn9.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewCheckBoxColumn9.Width = 45;
+            this.dataGridViewCheckBoxColumn9.Width = 52;
             // 
             // dataGridViewCheckBoxColumn10
             // 
             this.dataGridViewCheckBoxColumn10.HeaderText = "Без охраны";
             this.dataGridViewCheckBoxColumn10.Name = "dataGridViewCheckBoxColumn10";
             this.dataGridViewCheckBoxColumn10.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewCheckBoxColumn10.Width = 45;
+            this.dataGridViewCheckBoxColumn10.Width = 52;
             // 
             // dataGridViewCheckBoxColumn11
             // 
             this.dataGridViewCheckBoxColumn11.HeaderText = "Норм. закрыт";
             this.dataGridViewCheckBoxColumn11.Name = "dataGridViewCheckBoxColumn11";
             this.dataGridViewCheckBoxColumn11.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewCheckBoxColumn11.Width = 45;
+            this.dataGridViewCheckBoxColumn11.Width = 52;
             // 
             // dataGridViewTextBoxColumn11
             // 
@@ -1998,7 +1998,7 @@ namespace Configurator
             this.sig_ignore_on.HeaderText = "Вкл.";
             this.sig_ignore_on.Name = "sig_ignore_on";
             this.sig_ignore_on.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.sig_ignore_on.Width = 45;
+            this.sig_ignore_on.Width = 52;
             // 
             // dataGridViewTextBoxColumn14
             // 
@@ -2072,21 +2072,21 @@ namespace Configurator
             this.power_on_guard.HeaderText = "Охрана";
             this.power_on_guard.Name = "power_on_guard";
             this.power_on_guard.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.power_on_guard.Width = 45;
+            this.power_on_guard.Width = 52;
             // 
             // power_off_guard_monitor
             // 
             this.power_off_guard_monitor.HeaderText = "Без охраны";
             this.power_off_guard_monitor.Name = "power_off_guard_monitor";
             this.power_off_guard_monitor.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.power_off_guard_monitor.Width = 45;
+            this.power_off_guard_monitor.Width = 52;
             // 
             // power_on_guard_monitor
             // 
             this.power_on_guard_monitor.HeaderText = "Под охраной";
             this.power_on_guard_monitor.Name = "power_on_guard_monitor";
             this.power_on_guard_monitor.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.power_on_guard_monitor.Width = 45;
+            this.power_on_guard_monitor.Width = 52;
             // 
             // power_trsh_ext
             // 
@@ -2114,7 +2114,7 @@ namespace Configurator
             this.power_ignore_time_on.HeaderText = "Вкл.";
             this.power_ignore_time_on.Name = "power_ignore_time_on";
             this.power_ignore_time_on.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.power_ignore_time_on.Width = 45;
+            this.power_ignore_time_on.Width = 52;
             // 
             // power_groups_no
             // 
@@ -2223,14 +2223,14 @@ namespace Configurator
             this.exits_invert.HeaderText = "Инверсия";
             this.exits_invert.Name = "exits_invert";
             this.exits_invert.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_invert.Width = 45;
+            this.exits_invert.Width = 52;
             // 
             // exits_state
             // 
             this.exits_state.HeaderText = "Включен";
             this.exits_state.Name = "exits_state";
             this.exits_state.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_state.Width = 45;
+            this.exits_state.Width = 52;
             // 
             // exits_group
             // 
@@ -2356,98 +2356,98 @@ namespace Configurator
             this.exits_adc_low.HeaderText = "Меньше";
             this.exits_adc_low.Name = "exits_adc_low";
             this.exits_adc_low.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_adc_low.Width = 45;
+            this.exits_adc_low.Width = 52;
             // 
             // exits_adc_high
             // 
             this.exits_adc_high.HeaderText = "Больше";
             this.exits_adc_high.Name = "exits_adc_high";
             this.exits_adc_high.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_adc_high.Width = 45;
+            this.exits_adc_high.Width = 52;
             // 
             // exits_low_sig
             // 
             this.exits_low_sig.HeaderText = "Слабый";
             this.exits_low_sig.Name = "exits_low_sig";
             this.exits_low_sig.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_low_sig.Width = 45;
+            this.exits_low_sig.Width = 52;
             // 
             // exits_no_sig
             // 
             this.exits_no_sig.HeaderText = "Нет";
             this.exits_no_sig.Name = "exits_no_sig";
             this.exits_no_sig.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_no_sig.Width = 45;
+            this.exits_no_sig.Width = 52;
             // 
             // exits_temp_low
             // 
             this.exits_temp_low.HeaderText = "Низкая";
             this.exits_temp_low.Name = "exits_temp_low";
             this.exits_temp_low.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_temp_low.Width = 45;
+            this.exits_temp_low.Width = 52;
             // 
             // exits_temp_high
             // 
             this.exits_temp_high.HeaderText = "Высокая";
             this.exits_temp_high.Name = "exits_temp_high";
             this.exits_temp_high.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_temp_high.Width = 45;
+            this.exits_temp_high.Width = 52;
             // 
             // exits_power_off
             // 
             this.exits_power_off.HeaderText = "Выкл.";
             this.exits_power_off.Name = "exits_power_off";
             this.exits_power_off.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_power_off.Width = 45;
+            this.exits_power_off.Width = 52;
             // 
             // exits_power_on
             // 
             this.exits_power_on.HeaderText = "Вкл.";
             this.exits_power_on.Name = "exits_power_on";
             this.exits_power_on.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_power_on.Width = 45;
+            this.exits_power_on.Width = 52;
             // 
             // exits_bat_low
             // 
             this.exits_bat_low.HeaderText = "Низкий";
             this.exits_bat_low.Name = "exits_bat_low";
             this.exits_bat_low.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_bat_low.Width = 45;
+            this.exits_bat_low.Width = 52;
             // 
             // exits_bat_off
             // 
             this.exits_bat_off.HeaderText = "Разряд";
             this.exits_bat_off.Name = "exits_bat_off";
             this.exits_bat_off.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_bat_off.Width = 45;
+            this.exits_bat_off.Width = 52;
             // 
             // exits_on_guard
             // 
             this.exits_on_guard.HeaderText = "Пост.";
             this.exits_on_guard.Name = "exits_on_guard";
             this.exits_on_guard.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_on_guard.Width = 45;
+            this.exits_on_guard.Width = 52;
             // 
             // exits_off_guard
             // 
             this.exits_off_guard.HeaderText = "Снят.";
             this.exits_off_guard.Name = "exits_off_guard";
             this.exits_off_guard.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_off_guard.Width = 45;
+            this.exits_off_guard.Width = 52;
             // 
             // exits_alarm_button
             // 
             this.exits_alarm_button.HeaderText = "Трев. кнопка";
             this.exits_alarm_button.Name = "exits_alarm_button";
             this.exits_alarm_button.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_alarm_button.Width = 45;
+            this.exits_alarm_button.Width = 52;
             // 
             // exits_confirm
             // 
             this.exits_confirm.HeaderText = "Подтв.";
             this.exits_confirm.Name = "exits_confirm";
             this.exits_confirm.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.exits_confirm.Width = 45;
+            this.exits_confirm.Width = 52;
             // 
             // dgvIButtons
             // 
@@ -2500,35 +2500,35 @@ namespace Configurator
             this.iBtn_on_off_guard.HeaderText = "Пост/ снят";
             this.iBtn_on_off_guard.Name = "iBtn_on_off_guard";
             this.iBtn_on_off_guard.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.iBtn_on_off_guard.Width = 45;
+            this.iBtn_on_off_guard.Width = 52;
             // 
             // iBtn_exit1
             // 
             this.iBtn_exit1.HeaderText = "Выход 1";
             this.iBtn_exit1.Name = "iBtn_exit1";
             this.iBtn_exit1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.iBtn_exit1.Width = 45;
+            this.iBtn_exit1.Width = 52;
             // 
             // iBtn_exit2
             // 
             this.iBtn_exit2.HeaderText = "Выход 2";
             this.iBtn_exit2.Name = "iBtn_exit2";
             this.iBtn_exit2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.iBtn_exit2.Width = 45;
+            this.iBtn_exit2.Width = 52;
             // 
             // iBtn_exit3
             // 
             this.iBtn_exit3.HeaderText = "Выход 3";
             this.iBtn_exit3.Name = "iBtn_exit3";
             this.iBtn_exit3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.iBtn_exit3.Width = 45;
+            this.iBtn_exit3.Width = 52;
             // 
             // iBtn_exit4
             // 
             this.iBtn_exit4.HeaderText = "Выход 4";
             this.iBtn_exit4.Name = "iBtn_exit4";
             this.iBtn_exit4.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.iBtn_exit4.Width = 45;
+            this.iBtn_exit4.Width = 52;
             // 
             // dgvBrelok
             // 
@@ -2563,7 +2563,7 @@ namespace Configurator
             this.brelok_on.HeaderText = "Вкл.";
             this.brelok_on.Name = "brelok_on";
             this.brelok_on.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.brelok_on.Width = 45;
+            this.brelok_on.Width = 52;
             // 
             // brelok_groups
             // 
