@@ -97,7 +97,7 @@ namespace Configurator.Tests
                 Assert.True(c.ConnectionStatus());
                 Assert.Equal(1, established);
                 string answer = c.GetAnswer(GC_101_SIM900.Owner.RequestOwner(2));
-                Assert.Equal(File.ReadAllLines(DeviceStandIn.Memory("gc_101_sim900.txt"))[1].Split('\t')[1], answer);
+                Assert.Equal(File.ReadAllLines(DeviceStandIn.Memory("gc_101_sim900.txt")).Single(l => l.StartsWith("GET002\t")).Split('\t')[1], answer);
                 Assert.Equal("", new GC_101_SIM900.Owner(answer).Phone);
                 // The stand-in answers NO to a command whose CRC does not match, so an answer
                 // shows the frame was right.
