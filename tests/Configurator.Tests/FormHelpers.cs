@@ -205,8 +205,6 @@ namespace Configurator.Tests
 
         public string[] Commands() { return File.ReadAllLines(Log); }
 
-        public bool WaitForExit(int milliseconds) { return process.WaitForExit(milliseconds); }
-
         public void Dispose()
         {
             if (!process.HasExited) process.Kill();
