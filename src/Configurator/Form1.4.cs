@@ -798,6 +798,7 @@ namespace Configurator
 
 
             stream.Write(response12, 0, response12.Length);
+            server.Stop();
         }
 
         /// <summary>

@@ -41,12 +41,27 @@ namespace Configurator.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
-            ready.WaitOne();
+            if (!ready.WaitOne(30000)) throw new TimeoutException("the UI thread did not start");
         }
 
-        public static void Do(Action action) { Marshal().Invoke(action); }
+        public static void Do(Action action) { Get(() => { action(); return true; }); }
 
-        public static T Get<T>(Func<T> func) { return (T)Marshal().Invoke(func); }
+        /// <summary>
+        /// Runs on the UI thread. A handler that stays in a message box nobody expected would
+        /// hold the run forever: after two minutes the boxes are closed and the test fails.
+        /// </summary>
+        public static T Get<T>(Func<T> func)
+        {
+            IAsyncResult call = Marshal().BeginInvoke(func);
+            if (!call.AsyncWaitHandle.WaitOne(120000))
+            {
+                string open = OpenFormsText();
+                foreach (Form box in OpenForms().Where(f => f.GetType().Name == "MessageBoxForm"))
+                    box.BeginInvoke(new Action(box.Close));
+                throw new TimeoutException("the UI thread is held; open: " + open);
+            }
+            return (T)Marshal().EndInvoke(call);
+        }
 
         /// <summary>For handlers that block the UI thread in a modal loop (dialogs, message boxes).</summary>
         public static void Post(Action action) { Marshal().BeginInvoke(action); }
@@ -72,6 +87,11 @@ namespace Configurator.Tests
             return forms;
         }
 
+        static string OpenFormsText()
+        {
+            return string.Join(" | ", OpenForms().Select(f => f.Text + ": " + (f.GetType().Name == "MessageBoxForm" ? MessageText(f) : "")));
+        }
+
         public static string MessageText(Form box)
         {
             return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
@@ -83,7 +103,7 @@ namespace Configurator.Tests
             Form box = null;
             WaitFor(() => (box = OpenForms().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && MessageText(f).Contains(contains))) != null, milliseconds);
             if (box == null)
-                throw new TimeoutException("no message box with \"" + contains + "\"; open: " + string.Join(" | ", OpenForms().Select(f => f.Text + ": " + (f.GetType().Name == "MessageBoxForm" ? MessageText(f) : ""))));
+                throw new TimeoutException("no message box with \"" + contains + "\"; open: " + OpenFormsText());
             string text = MessageText(box);
             box.Invoke(new Action(box.Close));
             return text;
@@ -198,6 +218,8 @@ namespace Configurator.Tests
             ProcessStartInfo info = new ProcessStartInfo(file, arguments);
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
+            // Not the runner's own streams: a child left running would hold them open.
+            info.RedirectStandardInput = info.RedirectStandardError = true;
             return Process.Start(info);
         }
 

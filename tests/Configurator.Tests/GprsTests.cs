@@ -16,10 +16,18 @@ namespace Configurator.Tests
             f.Click("button17_Click");
             Assert.Equal("ожидание подключения...", f.Text("label16"));
             DeviceStandIn device = new DeviceStandIn("--tcp 127.0.0.1:80 --memory " + DeviceStandIn.Memory("multizone_hw1.txt"));
-            Ui.CloseMessageBox("Connected!");
-            Assert.True(Ui.WaitFor(() => f.Text("label16") == "Подключено"));
-            Assert.True(Ui.Get(() => f.Control<Button>("button1").Enabled && f.Control<Button>("button2").Enabled));
-            return device;
+            try
+            {
+                Ui.CloseMessageBox("Connected!");
+                Assert.True(Ui.WaitFor(() => f.Text("label16") == "Подключено"));
+                Assert.True(Ui.Get(() => f.Control<Button>("button1").Enabled && f.Control<Button>("button2").Enabled));
+                return device;
+            }
+            catch
+            {
+                device.Dispose();
+                throw;
+            }
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
@@ -89,6 +90,10 @@ namespace Configurator.Tests
                     Assert.Contains("<title>TEST PAGE2</title>", body);
                     Assert.Contains("Content-Length: " + Encoding.ASCII.GetByteCount(body) + "\r\n", response);
                 }
+                // Port 80 is free again for the GPRS link.
+                TcpListener gprs = new TcpListener(IPAddress.Any, 80);
+                gprs.Start();
+                gprs.Stop();
             }
         }
 

@@ -112,8 +112,10 @@ namespace Configurator.Tests
             using (DeviceStandIn device = new DeviceStandIn("--serial " + pty.Far + " --memory " + DeviceStandIn.Memory("gc_101_sim900.txt")))
             {
                 Process example = DeviceStandIn.Start("mono", Path.Combine(DeviceStandIn.Dir, "ReadOwner.exe") + " " + PtyPair.Port);
+                bool exited = example.WaitForExit(30000);
+                if (!exited) example.Kill();
+                Assert.True(exited);
                 string output = example.StandardOutput.ReadToEnd();
-                Assert.True(example.WaitForExit(30000));
                 Assert.Equal(0, example.ExitCode);
                 Assert.Contains("owner 1: phone +380501234567", output);
                 Assert.Contains("calls True, sms False", output);
