@@ -30,18 +30,24 @@ namespace Configurator.Tests
         static void StartThread()
         {
             ManualResetEvent ready = new ManualResetEvent(false);
+            Exception error = null;
             Thread thread = new Thread(() =>
             {
-                Control control = new Control();
-                control.CreateControl();
-                marshal = control;
+                try
+                {
+                    Control control = new Control();
+                    control.CreateControl();
+                    marshal = control;
+                }
+                catch (Exception e) { error = e; }
                 ready.Set();
-                Application.Run();
+                if (error == null) Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
             if (!ready.WaitOne(30000)) throw new TimeoutException("the UI thread did not start");
+            if (error != null) throw new InvalidOperationException("the UI thread did not start", error);
         }
 
         public static void Do(Action action) { Get(() => { action(); return true; }); }

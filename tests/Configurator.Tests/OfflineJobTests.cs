@@ -90,10 +90,13 @@ namespace Configurator.Tests
                     Assert.Contains("<title>TEST PAGE2</title>", body);
                     Assert.Contains("Content-Length: " + Encoding.ASCII.GetByteCount(body) + "\r\n", response);
                 }
-                // Port 80 is free again for the GPRS link.
-                TcpListener gprs = new TcpListener(IPAddress.Any, 80);
-                gprs.Start();
-                gprs.Stop();
+                // Once the handler has returned, port 80 is free again for the GPRS link.
+                Ui.Do(() =>
+                {
+                    TcpListener gprs = new TcpListener(IPAddress.Any, 80);
+                    gprs.Start();
+                    gprs.Stop();
+                });
             }
         }
 
