@@ -62,7 +62,7 @@ namespace Configurator.Tests
             if (!call.AsyncWaitHandle.WaitOne(120000))
             {
                 string open = OpenFormsText();
-                foreach (Form box in OpenForms().Where(f => f.GetType().Name == "MessageBoxForm"))
+                foreach (Form box in OpenForms().Where(IsMessageBox))
                     box.BeginInvoke(new Action(box.Close));
                 throw new TimeoutException("the UI thread is held; open: " + open);
             }
@@ -93,9 +93,11 @@ namespace Configurator.Tests
             return forms;
         }
 
+        static bool IsMessageBox(Form form) { return form.GetType().Name == "MessageBoxForm"; }
+
         static string OpenFormsText()
         {
-            return string.Join(" | ", OpenForms().Select(f => f.Text + ": " + (f.GetType().Name == "MessageBoxForm" ? MessageText(f) : "")));
+            return string.Join(" | ", OpenForms().Select(f => f.Text + ": " + (IsMessageBox(f) ? MessageText(f) : "")));
         }
 
         public static string MessageText(Form box)
@@ -107,7 +109,7 @@ namespace Configurator.Tests
         public static string CloseMessageBox(string contains, int milliseconds = 30000)
         {
             Form box = null;
-            WaitFor(() => (box = OpenForms().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && MessageText(f).Contains(contains))) != null, milliseconds);
+            WaitFor(() => (box = OpenForms().FirstOrDefault(f => IsMessageBox(f) && MessageText(f).Contains(contains))) != null, milliseconds);
             if (box == null)
                 throw new TimeoutException("no message box with \"" + contains + "\"; open: " + OpenFormsText());
             string text = MessageText(box);
@@ -117,7 +119,7 @@ namespace Configurator.Tests
 
         public static bool HasMessageBox()
         {
-            return OpenForms().Any(f => f.GetType().Name == "MessageBoxForm");
+            return OpenForms().Any(IsMessageBox);
         }
 
         /// <summary>Types the file name into an open file dialog and presses its Save or Open button.</summary>
