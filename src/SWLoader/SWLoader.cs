@@ -83,7 +83,7 @@ namespace SWLoader
 
             fs.Dispose();
 
-            return FlashFile.Count / 256 + EpromFile.Count;
+            return (FlashFile.Count + 255) / 256 + EpromFile.Count;
         }
 
         private bool sendByte(byte bt)
@@ -97,7 +97,7 @@ namespace SWLoader
         private void FlashWriter()
         {
             Byte[] ar = (Byte[])FlashFile.ToArray(typeof(Byte));
-            int numOfPacks = FlashFile.Count / 256;
+            int numOfPacks = (FlashFile.Count + 255) / 256;
             
             //waiting for the device's prompt                               
             are.WaitOne();
@@ -146,7 +146,7 @@ namespace SWLoader
                     int iOperates = (j * 256 + 256 <= FlashFile.Count) ? 256 : FlashFile.Count - j * 256;
                     byte CheckSum = 0;
 
-                    for (int i = 0; i < 256; i++)                    
+                    for (int i = 0; i < iOperates; i++)                    
 						CheckSum += ar[i +  j * 256];	                   
 
                     // send address
@@ -165,7 +165,7 @@ namespace SWLoader
                     if (!ErrorReceived)
 					{
 						int firstIndex = j * 256;
-						int maxIndex = firstIndex + 256;
+						int maxIndex = firstIndex + iOperates;
 
 						for (int i = firstIndex; i < maxIndex; i++)							 
 							if (!sendByte(ar[i]))

@@ -43,8 +43,8 @@ namespace SWLoader
 
         /// <summary>
         /// File layout: a 4-byte little-endian length, that many program bytes, then another length
-        /// and that many settings bytes. Returns the progress step count, one per full 256-byte
-        /// block plus one per settings byte; for 1000 and 20 bytes that is 3 + 20 = 23.
+        /// and that many settings bytes. Returns the progress step count, one per 256-byte block (a
+        /// partial last one included) plus one per settings byte; for 1000 and 20 bytes that is 4 + 20 = 24.
         /// </summary>
         public int FillFlash(string FlashName)
         {
@@ -71,7 +71,7 @@ namespace SWLoader
 
             fs.Dispose();
 
-            return FlashFile.Count / 256 + EpromFile.Count;
+            return (FlashFile.Count + 255) / 256 + EpromFile.Count;
         }
 
         private bool sendByte(byte bt)
@@ -101,9 +101,7 @@ namespace SWLoader
             {
 
                 Byte[] ar = (Byte[])FlashFile.ToArray(typeof(Byte));
-                // Integer division drops a trailing partial block; for 1000 bytes only 3 packets,
-                // 768 bytes, are sent.
-                int numOfPacks = FlashFile.Count / 256;
+                int numOfPacks = (FlashFile.Count + 255) / 256;
 
                 sp.DiscardInBuffer();
                 sp.DiscardOutBuffer();
@@ -156,13 +154,12 @@ namespace SWLoader
                         }
 
                         ErrorReceived = false;
-                        // Always 256 here, because numOfPacks counts only full blocks.
                         int iOperates = (j * 256 + 256 <= FlashFile.Count) ? 256 : FlashFile.Count - j * 256;
                         byte CheckSum = 0;
 
-                        // Checksum is the byte sum of the 256 data bytes modulo 256; addresses and
+                        // Checksum is the byte sum of the packet's data bytes modulo 256; addresses and
                         // the size field are not included.
-                        for (int i = 0; i < 256; i++)
+                        for (int i = 0; i < iOperates; i++)
                         {
                             byte F = ar[i + j * 256];
                             CheckSum += F;                           
@@ -192,7 +189,7 @@ namespace SWLoader
                         sp.Write(new Byte[1] { (byte)((byte)iOperates) }, 0, 1);
 
                         // send data
-                        sp.Write(ar, j * 256, 256);
+                        sp.Write(ar, j * 256, iOperates);
 
                         // send checksum
                         sp.Write(new Byte[1] { (byte)(CheckSum) }, 0, 1);

@@ -49,17 +49,20 @@ namespace Configurator.Tests
         }
 
         [Fact]
-        public void Firmware_file_counts_full_pages_and_settings_bytes()
+        public void Firmware_file_counts_pages_with_a_partial_last_one_and_settings_bytes()
         {
             string file = Path.GetTempFileName();
-            using (BinaryWriter w = new BinaryWriter(File.Create(file)))
+            foreach (int size in new[] { 1000, 512 })
             {
-                w.Write(1000);
-                w.Write(new byte[1000]);
-                w.Write(20);
-                w.Write(new byte[20]);
+                using (BinaryWriter w = new BinaryWriter(File.Create(file)))
+                {
+                    w.Write(size);
+                    w.Write(new byte[size]);
+                    w.Write(20);
+                    w.Write(new byte[20]);
+                }
+                Assert.Equal((size == 1000 ? 4 : 2) + 20, new SWLoader.SWLoader_v2().FillFlash(file));
             }
-            Assert.Equal(3 + 20, new SWLoader.SWLoader_v2().FillFlash(file));
         }
     }
 }

@@ -47,7 +47,7 @@ namespace Configurator.Tests
         {
             string aff = Path.GetTempFileName() + ".aff";
             string written = Path.GetTempFileName();
-            byte[] program = Enumerable.Range(0, 600).Select(i => (byte)(i * 7)).ToArray();
+            byte[] program = Enumerable.Range(0, 700).Select(i => (byte)(i * 7)).ToArray();
             byte[] settings = { 0x10, 0x00, 0xFF, 0x42, 0x7F };
             using (BinaryWriter w = new BinaryWriter(File.Create(aff)))
             {
@@ -66,14 +66,14 @@ namespace Configurator.Tests
 
                 Ui.Do(() => f.Control<ComboBox>("comboBox1").Text = PtyPair.Port);
                 f.Click("button21_Click");
-                // Two full pages and five settings bytes.
-                Assert.Equal(7, Ui.Get(() => f.Control<ProgressBar>("progressBar2").Maximum));
+                // Two full pages, a partial one and five settings bytes.
+                Assert.Equal(8, Ui.Get(() => f.Control<ProgressBar>("progressBar2").Maximum));
                 Assert.Equal("Остановить", f.Text("button21"));
                 Ui.CloseMessageBox("Запись окончена", 60000);
                 // The bar resets the button only once it has counted every step.
                 Assert.Equal("Записать", f.Text("button21"));
                 byte[] image = File.ReadAllBytes(written);
-                Assert.Equal(BitConverter.GetBytes(512).Concat(program.Take(512)).Concat(BitConverter.GetBytes(5)).Concat(settings), image);
+                Assert.Equal(File.ReadAllBytes(aff), image);
 
                 Ui.Do(() => f.Control<ComboBox>("comboBox1").Text = "/dev/ttyNoSuchPort");
                 f.Post("button21_Click", f, EventArgs.Empty);
