@@ -191,8 +191,6 @@ namespace Configurator
 
 			x_text = Convert.ToString(dataGridView1.Rows[start - 1].Cells["unit"].Value);
 			if (x_text == "") x_text = "msec*10";
-			// The value is capped at 255 before any unit change, so it fits in one byte.
-			if (num > 255) num = 255;
 			// Values over 100 in "msec*10" units are changed to whole seconds by integer division,
 			// for example 250 becomes 2 "сек". The remainder is lost.
 			if ((num > 100) && (x_text == "msec*10"))
@@ -200,6 +198,8 @@ namespace Configurator
 				num = num / 100;
 				x_text = "сек";
 			}
+			// The value is capped at 255 after any unit change, so it fits in one byte.
+			if (num > 255) num = 255;
 
 			x.filter_time = num;
 			x.filter_units = x_text;
@@ -296,9 +296,10 @@ namespace Configurator
 			int num = 0;
 			int.TryParse(x_text, out num);
 			// Clamps the delay to 0..255 so the byte cast cannot wrap. Text that does not parse
-			// gives 0.
+			// gives 0, and so does a delay that is switched off.
 			if (num > 255) num = 255;
 			if (num < 0) num = 0;
+			if (!Convert.ToBoolean(dgvWirelessZones.Rows[start - 1].Cells["wireless_alarm_delay_time_is_on"].Value)) num = 0;
 			x.alarm_delay_time = (byte)num;
 
 			x.on_guard_delay_is_on = Convert.ToBoolean(dgvWirelessZones.Rows[start - 1].Cells["wireless_on_guard_delay_time_is_on"].Value);
@@ -352,7 +353,6 @@ namespace Configurator
 
 			x_text = Convert.ToString(dataGridView3.Rows[start - 1].Cells["minsec"].Value);
 			if (x_text == "") x_text = "msec*10";
-			if (num > 255) num = 255;
 			// Here exactly 100 is also converted, so 100 "msec*10" becomes 1 "сек". Integer
 			// division drops the remainder, for example 199 becomes 1.
 			if ((num >= 100) && (x_text == "msec*10"))
@@ -360,6 +360,7 @@ namespace Configurator
 				num = num / 100;
 				x_text = "сек";
 			}
+			if (num > 255) num = 255;
 
 			x.filter_time = (byte)num;
 			x.filter_units = x_text;

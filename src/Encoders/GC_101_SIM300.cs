@@ -45,7 +45,7 @@ namespace Encoders
             }
 
             /// <summary>
-            /// This writes "SETh" plus A, S or U, and is the only encoder here that ends in CR LF.
+            /// This writes "SETh" plus A, S or U.
             /// </summary>
             public override string ToString()
             {
@@ -65,7 +65,6 @@ namespace Encoders
                         result += "U";
                         break;
                 }
-                result += "\r\n";
                 return result;
             }
 
@@ -632,6 +631,7 @@ namespace Encoders
                 if (message[28].ToString() == "0") ok_value = "Размыкание";
                 if (message[28].ToString() == "2") ok_value = "Изменение";
                 if (message[28].ToString() == "3") ok_value = "Пост-снят";
+                call = true;
                 if (message[29].ToString() == "1") call_type = "Длинный";
                 if (message[29].ToString() == "0") call_type = "Короткий";
                 // A 0 in the call position overrides the call type read just before it.

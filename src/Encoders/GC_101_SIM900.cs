@@ -785,6 +785,7 @@ namespace Encoders
                     ok_value = "Пост-снят";
                 // Call type is read before the call flag, so a '0' at index 30 overrides it with
                 // "Без звонка".
+                call = true;
                 if (message[29].ToString() == "1")
                     call_type = "Длинный";
                 if (message[29].ToString() == "0")

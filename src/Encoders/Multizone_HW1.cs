@@ -94,7 +94,7 @@ namespace Encoders
             List<string> commands = new List<string>();
             for (int i = 1; i <= 10; i++)
                 commands.Add(Owner.RequestOwner(i));
-            for (int i = 1; i <= 3; i++)
+            for (int i = 1; i <= 4; i++)
                 commands.Add(WiredZone.RequestZone(i));
             for (int i = 1; i <= 12; i++)
                 commands.Add(RadioZone.RequestZone(i));

@@ -184,7 +184,7 @@ namespace Encoders
 
 
         /// <summary>
-        /// Builds the full set of read requests in a fixed order: 10 owners, 3 wired zones, 12
+        /// Builds the full set of read requests in a fixed order: 10 owners, 4 wired zones, 12
         /// radio zones, 2 voltage zones, 2 temperature zones, 2 signal zones, 4 outputs, 4 power
         /// zones, 20 keys, 10 owner counters, then the general options. Request numbers here are
         /// one-based, while the objects keep zero-based Id values and add one when writing. The
@@ -204,7 +204,7 @@ namespace Encoders
 
             }
 
-            for (int i = 1; i <= 3; i++)
+            for (int i = 1; i <= 4; i++)
 
             {
 
@@ -590,9 +590,7 @@ namespace Encoders
 
                     {
 
-                        // Delete answers count as successful only for numbers below 10, unlike the
-                        // add branch above.
-                        if (this.sensor_num < 10)
+                        if (this.sensor_num < 60)
 
                             this.result_message = "Датчик удален, ID=" + this.code_crc16.ToString();
 

@@ -95,10 +95,12 @@ namespace Configurator.Tests
             {
                 f.SetCell("dgvOwners", 0, "maskedTextBoxColumn1", "+380-50-123-45-67");
                 f.SetCell("dgvOwners", 0, "call", true);
-                f.SetCell("dataGridView1", 0, "offset", "250");
+                f.SetCell("dataGridView1", 0, "offset", "500");
                 f.SetCell("dataGridView1", 0, "unit", "msec*10");
                 f.SetCell("dataGridView1", 0, "ZoneGroup", "0;2");
                 f.SetCell("dataGridView1", 0, "message", "Дверь");
+                f.SetCell("dgvWirelessZones", 1, "wireless_alarm_delay_time", "5");
+                f.SetCell("dgvWirelessZones", 1, "wireless_alarm_delay_time_is_on", false);
                 f.SetCell("dgvIButtons", 2, "iBtn_Code", "00AA11BB22CC33DD");
                 f.SetCell("dgvIButtons", 2, "iBtn_owner_num", "3");
                 Ui.Do(() => f.Control<TextBox>("txtAP_name").Text = "gprs.example");
@@ -122,16 +124,18 @@ namespace Configurator.Tests
                 key.owner_num = 3;
                 Assert.Equal(key.ToString(), log.Single(c => c.StartsWith("SETi03")));
 
-                // Zone 1: 250 in msec*10 becomes 2 seconds, groups 0;2; zone 2 gets its default text.
+                // Zone 1: 500 in msec*10 becomes 5 seconds, groups 0;2; zone 2 gets its default text.
                 Multizone_HW1.WiredZone zone = new Multizone_HW1.WiredZone(0);
                 zone.call = zone.sms = zone.on_guard_monitor = zone.should_be_closed = zone.ignore_time_is_on = false;
-                zone.filter_time = 2;
+                zone.filter_time = 5;
                 zone.filter_units = "сек";
                 zone.groups_no = 5;
                 zone.sms_text = "Дверь";
                 Assert.Equal(zone.ToString(), log.Single(c => c.StartsWith("SET11")));
                 zone = new Multizone_HW1.WiredZone(1);
                 Assert.EndsWith(TextProcessing.EncodeSMSText("Сработал датчик 2", 30).ConvertedText, log.Single(c => c.StartsWith("SET12")));
+                // Radio zone 2's delay is switched off, so 000 goes out whatever the cell holds.
+                Assert.Equal("000", log.Single(c => c.StartsWith("SETw02")).Substring(11, 3));
                 Assert.Contains(TextProcessing.EncodeSMSText("gprs.example", 50).ConvertedText, log.Single(c => c.StartsWith("SET5")));
                 Assert.Equal("SETb", log[72].Substring(0, 4));
             }

@@ -57,6 +57,8 @@ namespace Configurator.Tests
             Assert.Equal("0;1", Multizone_HW1.GetGroupsStirngFromByte(read.groups_no));
             Assert.Equal("нет", Multizone_HW1.GetVoiceMsgFromByte(read.voice_msg));
             Assert.Equal("Дверь", read.sms_text);
+            // The whole-configuration list asks for all four wired zones.
+            Assert.Contains("GET14", Multizone_HW1.GetAllReadCommands(ConfiguratorTypes.Simple));
         }
 
         [Fact]
@@ -76,6 +78,10 @@ namespace Configurator.Tests
             Assert.False(read.secondary_btn_on);
             Assert.Equal(129, read.voice_msg);
             Assert.Equal("SOS", read.sms_text);
+            Assert.Contains("GET14", Multizone_HW3.GetAllReadCommands(ConfiguratorTypes.Simple));
+            // A delete answer for a sensor in slot 25 reports it deleted.
+            Multizone_HW3.RadioSensor deleted = new Multizone_HW3.RadioSensor("sens1" + "025" + "12345" + "050" + "1" + "0" + "1" + "001" + "002");
+            Assert.Equal("Датчик удален, ID=12345", deleted.result_message);
         }
 
         [Fact]
@@ -94,11 +100,14 @@ namespace Configurator.Tests
             Assert.Equal("Окно", read.name);
             Assert.Equal("Размыкание", read.ok_value);
             Assert.Equal("Длинный", read.call_type);
+            Assert.True(read.call);
             Assert.Equal("мин", read.msec);
             Assert.Equal("Закрыт", read.curr_state);
             Assert.Equal("Открыто окно", read.sms_text);
             Assert.Equal(12, read.time_to_wait);
             Assert.Equal(4, read.group_no);
+            // The model command carries no line end of its own: Communicator adds "|CRC" and it.
+            Assert.Equal("SEThA", new GC_101_SIM300.HWInfo { ConfigType = ConfiguratorTypes.Advanced }.ToString());
         }
 
         [Fact]
@@ -115,6 +124,7 @@ namespace Configurator.Tests
 
             GC_101_SIM900.WiredZone read = new GC_101_SIM900.WiredZone(ReplyGC("Окно", "Открыто окно"));
             Assert.Equal("Окно", read.name);
+            Assert.True(read.call);
             // A 0 in the call position makes the call type "Без звонка" whatever came before it.
             GC_101_SIM900.WiredZone silent = new GC_101_SIM900.WiredZone(ReplyGC("Окно", "").Remove(30, 1).Insert(30, "0"));
             Assert.Equal("Без звонка", silent.call_type);
