@@ -80,7 +80,7 @@ namespace Encoders
             //coder
             
             public int Id;
-            private string _Phone;
+            private string _Phone = "";
             public string Phone {
                 get
                 {
@@ -1107,7 +1107,7 @@ namespace Encoders
                 res = res + dummy.ToString("0");
                 string tmp = "";
                 res = res + (on_guard? "1" : "0");
-                res = res + (treshold.ToString("000"));
+                res = res + ((113 - treshold) / 2).ToString("000");
                 tmp = call_type;
                 res = res + ((tmp == "Длинный") ? "1" : "0");
                 res = res + ((tmp == "Без звонка") ? "0" : "1");
@@ -1129,7 +1129,7 @@ namespace Encoders
                 on_guard = Convert.ToBoolean(message[5]-48);
                 // The reply carries a raw level that is mapped as 113 - raw * 2. For example, raw
                 // 8 gives 97 and raw 0 gives 113. The treshold setter then clamps the result to
-                // 50..113, and ToString writes the clamped value back without the inverse mapping.
+                // 50..113, and ToString writes it back as the raw level (113 - treshold) / 2.
                 treshold = (byte)(113 - byte.Parse(message.Substring(6, 3)) * 2);
                 call = true;
                 if (message[9].ToString() == "1") call_type = "Длинный";

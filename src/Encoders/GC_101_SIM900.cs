@@ -153,7 +153,7 @@ namespace Encoders
         {
             public static string Filter = "owner";
             public int Id;
-            private string _Phone;
+            private string _Phone = "";
             /// <summary>
             /// The getter returns an empty string while owner_on is false, whatever number was
             /// stored before.
@@ -1308,7 +1308,7 @@ namespace Encoders
 
                 ret += on_guard ? '1' : '0';
                 //2 - treshold
-                ret += treshold.ToString("000");
+                ret += ((113 - treshold) / 2).ToString("000");
                 //3 - call_type
                 cTypeStr = call_type;
                 ret += cTypeStr == "Длинный" ? '1' : '0';

@@ -228,7 +228,7 @@ namespace Encoders
                 }
             }
             public int Id;
-            private string _Phone;
+            private string _Phone = "";
             public string Phone
             {
                 // A disabled owner reads back an empty phone even if one is stored, so ToString
@@ -1125,7 +1125,7 @@ namespace Encoders
                 int i = Id + 1;
                 string message = result + i.ToString("0");
                 message += on_guard ? "1" : "0";
-                message += treshold.ToString("000");
+                message += ((113 - treshold) / 2).ToString("000");
                 message += call ? "1" : "0";
                 message += sms ? "1" : "0";
                 message += on_guard_monitor ? "1" : "0";

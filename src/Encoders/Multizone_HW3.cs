@@ -834,7 +834,7 @@ namespace Encoders
         public class Owner
         {
             public int Id;
-            private string _Phone;
+            private string _Phone = "";
             /// <summary>
             /// The getter hides the stored number while the owner is off, so a disabled owner
             /// always writes as an empty number.
@@ -2462,7 +2462,7 @@ namespace Encoders
 
                 result += this.on_guard ? "1" : "0"; 
 
-                result += this.treshold.ToString("000"); 
+                result += ((113 - this.treshold) / 2).ToString("000"); 
 
                 result += this.call ? "1" : "0";
 

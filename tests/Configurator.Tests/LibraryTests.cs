@@ -82,6 +82,11 @@ namespace Configurator.Tests
             // A delete answer for a sensor in slot 25 reports it deleted.
             Multizone_HW3.RadioSensor deleted = new Multizone_HW3.RadioSensor("sens1" + "025" + "12345" + "050" + "1" + "0" + "1" + "001" + "002");
             Assert.Equal("Датчик удален, ID=12345", deleted.result_message);
+            // An owner reply switched on with phone length 00 writes back without a number.
+            Multizone_HW3.Owner owner = new Multizone_HW3.Owner("owner" + "01" + "1" + "00" + new string('0', 70));
+            Assert.StartsWith("SET0021" + "00" + "aaaaaaaaaaaa", owner.ToString());
+            // The default threshold of signal zone 1, 97, goes out as the raw level 008.
+            Assert.Equal("SETs1" + "0" + "008", new Multizone_HW3.SignalZone(0).ToString().Substring(0, 9));
         }
 
         [Fact]

@@ -19,6 +19,15 @@ namespace Configurator.Tests
             Assert.StartsWith("SET005" + "0" + "00" + "aaaaaaaaaaaa", owner.ToString());
             owner.Phone = "+3805";
             Assert.StartsWith("SET005" + "1" + "05" + "3805aaaaaaaa", owner.ToString());
+            // Switched on with no number ever stored: length 00 and padding, as for a disabled one.
+            Multizone_HW1.Owner noPhone = new Multizone_HW1.Owner(5);
+            noPhone.owner_on = true;
+            Assert.StartsWith("SET006" + "1" + "00" + "aaaaaaaaaaaa", noPhone.ToString());
+
+            // The threshold goes out as the raw level the reply carries: 113 - 2 * 8 = 97 back to 008.
+            Multizone_HW1.SignalZone signal = new Multizone_HW1.SignalZone("sigs0" + "1" + "008" + "11100" + "030" + "1" + "1" + "010" + "000" + "000");
+            Assert.Equal(97, signal.treshold);
+            Assert.Equal("SETs1" + "1" + "008", signal.ToString().Substring(0, 9));
 
             Multizone_HW1.Exit exit = new Multizone_HW1.Exit(0);
             foreach (var type in new[] { Tuple.Create("Импульс", '0'), Tuple.Create("Триггер", '1'), Tuple.Create("Светодиод", '2'), Tuple.Create("Включен", '2'), Tuple.Create("что-то", '0') })
