@@ -159,6 +159,7 @@ namespace Configurator
             // throws.
             var reader=new System.IO.StreamReader(_assembly.GetManifestResourceStream("Configurator.Resources.tooltips_attributes.xml"));
             TooLTips.Load(reader);
+            reader.Close();
             // Starts with the custom tooltip hidden until the mouse enters a cell.
             toolTip.hideTTP();
         }

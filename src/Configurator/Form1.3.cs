@@ -304,12 +304,17 @@ namespace Configurator
                 }
                 else
                 {
-                    // In GPRS mode the reply is read straight from the stream. A single Read is
-                    // taken as the whole reply, and it is limited to 1024 bytes.
+                    // In GPRS mode the reply is read straight from the stream, packet by packet
+                    // until its line end, and it is limited to 1024 bytes.
                     byte[] outBuffer = new byte[1024];
                     byte[] writeBuffer = System.Text.Encoding.ASCII.GetBytes(command);
                     stream.Write(writeBuffer, 0, writeBuffer.Length);
-                    stream.Read(outBuffer, 0, outBuffer.Length);
+                    int count = 0, read;
+                    do
+                    {
+                        read = stream.Read(outBuffer, count, outBuffer.Length - count);
+                        count += read;
+                    } while (read > 0 && count < outBuffer.Length && outBuffer[count - 1] != '\n');
                     // The decoded string keeps the unused zero bytes of the buffer at its end.
                     // Only the prefix checks in process_message rely on its start.
                     string answer = System.Text.Encoding.ASCII.GetString(outBuffer);
@@ -474,10 +479,13 @@ namespace Configurator
                 // spent inside sendReadCommand.
                 MessageBox.Show(err.Message);                
             }
-            // Only the port opened here is closed. serialPort1 is left open when it was borrowed,
-            // and so is the port when communication was stopped.
-            if (!serialPort1.IsOpen && stopCommunicating == false)
-                sp.Close();
+            finally
+            {
+                // Only the port opened here is closed, also when the read was stopped or the
+                // thread aborted. serialPort1 is left open when it was borrowed.
+                if (!serialPort1.IsOpen)
+                    sp.Close();
+            }
         }
 
         /// <summary>
@@ -588,16 +596,17 @@ namespace Configurator
 
         void stopThreads()
         {
+            // IsAlive: a thread waiting for the device is aborted as well as a running one.
             if (readerThread != null)
             {
-                if (readerThread.ThreadState == System.Threading.ThreadState.Running)
+                if (readerThread.IsAlive)
                     readerThread.Abort();
                 readerThread = null;
             }
 
             if (writerThread != null)
             {
-                if (writerThread.ThreadState == System.Threading.ThreadState.Running)
+                if (writerThread.IsAlive)
                     writerThread.Abort();
                 writerThread = null;
             }

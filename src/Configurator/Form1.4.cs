@@ -134,13 +134,13 @@ namespace Configurator
                 MessageBox.Show(ex.Message);
                 //показываем ошибку
             }
-            
-            // The local port is closed only when serialPort1 is not open, so a borrowed
-            // serialPort1 is never closed here; while stopCommunicating is set the local port is
-            // left open.
-            if (!serialPort1.IsOpen && !stopCommunicating) //если используется свой компорт
-                local_sp.Close();//то его и закрываем
-
+            finally
+            {
+                // The local port is closed only when serialPort1 is not open, so a borrowed
+                // serialPort1 is never closed here; a stopped or aborted write closes it too.
+                if (!serialPort1.IsOpen) //если используется свой компорт
+                    local_sp.Close();//то его и закрываем
+            }
         }
 
         private void button2_Click(object sender, EventArgs e)
@@ -177,9 +177,9 @@ namespace Configurator
             // Reads and writes share the link and must not overlap.
             if ((comboBox1.Text != "" || GPRS_connected) && (readerThread == null || readerThread.ThreadState == ThreadState.Stopped))
             {
-                // A running earlier write thread is aborted before the new one starts, so at most
-                // one writer talks to the device.
-                if (writerThread != null && writerThread.ThreadState == ThreadState.Running) writerThread.Abort();
+                // A live earlier write thread, running or waiting for the device, is aborted
+                // before the new one starts, so at most one writer talks to the device.
+                if (writerThread != null && writerThread.IsAlive) writerThread.Abort();
                 writerThread = new Thread(new ThreadStart(write_to_device)); //поток записи
                 // en-US culture on the worker thread keeps number formatting and parsing
                 // independent of the Windows locale.
@@ -201,10 +201,10 @@ namespace Configurator
         {
             if ((comboBox1.Text != "" || GPRS_connected) && (writerThread == null || writerThread.ThreadState == ThreadState.Stopped))
             {
-                // Both running and stopped reader threads are aborted before the new one replaces
-                // the field.
+                // A live reader thread, running or waiting for the device, is aborted before the
+                // new one replaces the field.
                 if (readerThread != null)
-                    if (readerThread.ThreadState == ThreadState.Running || readerThread.ThreadState == ThreadState.Stopped)
+                    if (readerThread.IsAlive)
                     {
                         readerThread.Abort();
                     }
@@ -799,6 +799,7 @@ namespace Configurator
 
             stream.Write(response12, 0, response12.Length);
             server.Stop();
+            client.Close();
         }
 
         /// <summary>
@@ -919,6 +920,14 @@ namespace Configurator
             if (dataGridView4.Columns[e.ColumnIndex].Name == "exits_type")
             {
                 String temp = (String)dataGridView4.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                // Any other type unlocks the cells that the LED type locks; the pulse cell is
+                // then set by its own branch.
+                if (temp != "Светодиод")
+                    for (int column = 1; column < dataGridView4.Columns.Count; column++)
+                    {
+                        dataGridView4.Rows[e.RowIndex].Cells[column].ReadOnly = false;
+                        dataGridView4.Rows[e.RowIndex].Cells[column].Style.BackColor = SystemColors.Window;
+                    }
                 if ((temp == "Триггер") || (temp == "Включен"))
                 {
                     dataGridView4.Rows[e.RowIndex].Cells["exits_dlitelnost_impulsa"].ReadOnly = true;

@@ -171,24 +171,25 @@ namespace Configurator
             FlashFile.Clear();
             EpromFile.Clear();
  
-            System.IO.FileStream fs = new System.IO.FileStream(FlashName, System.IO.FileMode.Open);
-            byte[] l = new byte[4];
-            fs.Read(l, 0, 4);
-            Int32 FlashSize = BitConverter.ToInt32(l, 0);
-            for (int i = 0; i < FlashSize; ++i)
+            using (System.IO.FileStream fs = new System.IO.FileStream(FlashName, System.IO.FileMode.Open))
             {
-                // ReadByte returns -1 at end of file, and the cast turns that into 0xFF, so a
-                // short file is padded with 0xFF.
-                FlashFile.Add((byte)fs.ReadByte());
-            }
+                byte[] l = new byte[4];
+                fs.Read(l, 0, 4);
+                Int32 FlashSize = BitConverter.ToInt32(l, 0);
+                for (int i = 0; i < FlashSize; ++i)
+                {
+                    // ReadByte returns -1 at end of file, which the checked cast refuses with
+                    // OverflowException, so a short file is not loaded.
+                    FlashFile.Add(checked((byte)fs.ReadByte()));
+                }
  
-            fs.Read(l, 0, 4);
-            FlashSize = BitConverter.ToInt32(l, 0);
-            for (int i = 0; i < FlashSize; ++i)
-            {
-                EpromFile.Add((byte)fs.ReadByte());
+                fs.Read(l, 0, 4);
+                FlashSize = BitConverter.ToInt32(l, 0);
+                for (int i = 0; i < FlashSize; ++i)
+                {
+                    EpromFile.Add(checked((byte)fs.ReadByte()));
+                }
             }
-            fs.Dispose();
  
  
             return (FlashFile.Count / 256 + EpromFile.Count);
@@ -227,10 +228,10 @@ namespace Configurator
                     // for a fresh one.
                     are.Reset();
                     if (stop_writing) break;
-                    // page-- cancels the loop increment, so the rejected page is resent.
-                    // NumOfErrors counts only consecutive "@" replies, because any other reply
-                    // resets it.
-                    if (ErrorReceived) { NumOfErrors++; page--; if (NumOfErrors >= 10) { WritingError(this, null); stop_writing = true; break; } }
+                    // page-- cancels the loop increment, so the rejected page is resent; an error
+                    // before page 0 (the answer to "<") sends page 0. NumOfErrors counts only
+                    // consecutive "@" replies, because any other reply resets it.
+                    if (ErrorReceived) { NumOfErrors++; if (page > 0) page--; if (NumOfErrors >= 10) { WritingError(this, null); stop_writing = true; break; } }
                     ErrorReceived = false;
                     byte check_sum = 0;
                     int inc = page * 256 + 256;
@@ -267,7 +268,7 @@ namespace Configurator
                 {
                     are.WaitOne();
                     if (stop_writing) break;
-                    if (ErrorReceived) { NumOfErrors++; col--; if (NumOfErrors >= 10) { WritingError(this, null); break; } }
+                    if (ErrorReceived) { NumOfErrors++; if (col > 0) col--; if (NumOfErrors >= 10) { WritingError(this, null); break; } }
                     byte ch1 = (byte)(col >> 8);
                     byte ch2 = (byte)col;
                     byte ch3 = (byte)EpromFile[col];
@@ -373,7 +374,8 @@ namespace Configurator
         {
             // The size comes from Message in 16-point Arial, not from the tip text, so Message has
             // to be set before the tip pops up.
-            e.ToolTipSize = TextRenderer.MeasureText(Message, new Font("Arial", 16));
+            using (Font font = new Font("Arial", 16))
+                e.ToolTipSize = TextRenderer.MeasureText(Message, font);
         }
         private void OnDraw(object sender, DrawToolTipEventArgs e)
         {
@@ -528,6 +530,7 @@ namespace Configurator
             // One pixel comes off the height so the text stays clear of the divider line below.
             _Rect.Height -= 1;
             _Gr.DrawString(_Text, _Font, _Brush, _Rect, sf);
+            sf.Dispose();
         }
  
         /// <summary>
@@ -560,7 +563,8 @@ namespace Configurator
             p1.X = rect.X; p1.Y = rect.Y + +rect.Height;
             Point p2 = new Point();
             p2.X = rect.X + rect.Width - 1; p2.Y = p1.Y;
-            e.Graphics.DrawLine(new Pen(SystemColors.ControlDark, 1), p1, p2);
+            using (Pen pen = new Pen(SystemColors.ControlDark, 1))
+                e.Graphics.DrawLine(pen, p1, p2);
             DrawString(_TopText, rect, e.Graphics, font, FontCol);
             Rectangle rect1 = new Rectangle();
             rect1.X = e.CellBounds.X; rect1.Width = e.CellBounds.Width;
@@ -579,6 +583,9 @@ namespace Configurator
  
  
             }
+            sb.Dispose();
+            font.Dispose();
+            FontCol.Dispose();
         }
     }
 }

@@ -30,6 +30,7 @@ namespace Configurator
             StreamReader stream = new StreamReader(@"D:\Files from Kiev\Arhives\Multizone III\tooltips.txt", Encoding.Default);
             string row = "";
             while ((row = stream.ReadLine()) != null) Rows.Add(row);
+            stream.Close();
         }
 
 

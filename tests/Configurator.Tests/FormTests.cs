@@ -97,6 +97,13 @@ namespace Configurator.Tests
                         if (c is DataGridViewCheckBoxColumn) Assert.False((bool)cell.Value);
                     }
                 });
+                // Back to a trigger: every option but the pulse length is free again.
+                f.SetCell("dataGridView4", 0, "exits_type", "Триггер");
+                Ui.Do(() =>
+                {
+                    foreach (DataGridViewColumn c in g.Columns)
+                        if (c.Index > 0) Assert.Equal(c.Name == "exits_dlitelnost_impulsa", g.Rows[0].Cells[c.Index].ReadOnly);
+                });
                 // The fourth output has no LED mode and goes back to a pulse.
                 f.SetCell("dataGridView4", 3, "exits_type", "Светодиод");
                 Assert.Equal("Импульс", f.Cell("dataGridView4", 3, "exits_type"));

@@ -1,5 +1,10 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Encoders;
 using Xunit;
@@ -138,6 +143,34 @@ namespace Configurator.Tests
                 Assert.Equal("000", log.Single(c => c.StartsWith("SETw02")).Substring(11, 3));
                 Assert.Contains(TextProcessing.EncodeSMSText("gprs.example", 50).ConvertedText, log.Single(c => c.StartsWith("SET5")));
                 Assert.Equal("SETb", log[72].Substring(0, 4));
+            }
+        }
+
+        [Fact]
+        public void GPRS_reply_that_comes_in_two_packets_is_read_whole()
+        {
+            using (FormUnderTest f = new FormUnderTest())
+            {
+                f.Click("button17_Click");
+                TcpClient link = null;
+                Assert.True(Ui.WaitFor(() => { try { link = new TcpClient("127.0.0.1", 80); return true; } catch (SocketException) { return false; } }));
+                using (link)
+                {
+                    Ui.CloseMessageBox("Connected!");
+                    Assert.True(Ui.WaitFor(() => f.Text("label16") == "Подключено"));
+                    NetworkStream stream = link.GetStream();
+                    Task<object> read = Task.Run(() => f.Call("read_owner", 1, null));
+                    byte[] request = new byte[64];
+                    Assert.StartsWith("GET001|", Encoding.ASCII.GetString(request, 0, stream.Read(request, 0, request.Length)));
+                    string stored = File.ReadAllLines(DeviceStandIn.Memory("multizone_hw1.txt")).Single(l => l.StartsWith("GET001\t")).Split('\t')[1];
+                    byte[] reply = Encoding.ASCII.GetBytes(stored + "\r\n");
+                    stream.Write(reply, 0, 20);
+                    Thread.Sleep(500);
+                    stream.Write(reply, 20, reply.Length - 20);
+                    Assert.True(read.Wait(30000));
+                    Assert.Equal(true, read.Result);
+                    Assert.Equal("+380501234567", f.Cell("dgvOwners", 0, "maskedTextBoxColumn1"));
+                }
             }
         }
 
