@@ -58,6 +58,8 @@ namespace ComCommunicator
 
         public void Connect(string portName)
         {
+            // A port left open by an earlier Connect is closed before the name is opened again.
+            PORT.Close();
             PORT = null;
             PORT = new IOPort();
             PORT.PortName = portName;
@@ -122,6 +124,12 @@ namespace ComCommunicator
 
         public void Disconnect()
         {
+            // A batch still sending is stopped first, so it does not use the closed port.
+            if (DataSender != null && DataSender.IsAlive)
+            {
+                DataSender.Abort();
+                DataSender.Join();
+            }
             PORT.Close();
             Connected = false;
         }
@@ -200,9 +208,12 @@ namespace ComCommunicator
             catch (Exception ex)
             {
                 MessageBox.Show("Ошибка в Communicator.dll.PORT_DataReceived(object sender, SerialDataReceivedEventArgs e)\r\n" + ReceivedString + "\r\n" + ex.Message, "Communicator.dll", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // The sender is not woken: the old ReceivedString is no answer, and it retries
+                // after its wait, clearing the buffers itself.
+                return;
             }
             // Clears leftovers so a partial second line is not read as the next answer, then wakes
-            // the waiting sender even when ReadLine failed.
+            // the waiting sender.
             if (PORT.IsOpen)
             {
                 PORT.DiscardInBuffer();
@@ -233,6 +244,8 @@ namespace ComCommunicator
                 {
                     serialport.DiscardInBuffer();
                     serialport.DiscardOutBuffer();
+                    // A late answer to the previous try must not count for this one.
+                    are.Reset();
                     // The CRC skips the first 3 characters of the command (start position 3) and
                     // is written as five zero-padded digits, e.g. 513 becomes "00513".
                     string preparedCommand = s + checkSumSeparator + CheckSumCalculator.GetCRC16(s,3).ToString("00000") + newLine;
@@ -335,15 +348,15 @@ namespace ComCommunicator
         public void SendData(List<string> Commands, WorkTypes Type)
         {
             Thread.Sleep(100);
-            // A running or suspended sender is aborted and joined before a new one starts, so at
-            // most one batch uses the port at a time.
+            // A live sender (running, sleeping or waiting for an answer) is aborted and joined
+            // before a new one starts, so at most one batch uses the port at a time.
             if (DataSender == null || DataSender.ThreadState == ThreadState.Stopped)
             {
                 DataSender = new Thread(new ParameterizedThreadStart(sendData));
             }
             else
             {
-                if (DataSender.ThreadState == ThreadState.Running || DataSender.ThreadState == ThreadState.Suspended)
+                if (DataSender.IsAlive)
                 {
                     DataSender.Abort();
                     DataSender.Join();

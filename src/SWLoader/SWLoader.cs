@@ -66,22 +66,23 @@ namespace SWLoader
             FlashFile.Clear();
             EpromFile.Clear();
 
-            FileStream fs = new FileStream(FlashName, FileMode.Open);
-            
-            Byte[] tmp = new Byte[4];
-            fs.Read(tmp,0,4);
-            int FlashSize = BitConverter.ToInt32(tmp, 0);
+            using (FileStream fs = new FileStream(FlashName, FileMode.Open))
+            {
+                Byte[] tmp = new Byte[4];
+                fs.Read(tmp,0,4);
+                int FlashSize = BitConverter.ToInt32(tmp, 0);
 
-            for (int i = 0; i < FlashSize; i++)             
-                FlashFile.Add((byte)fs.ReadByte());
+                // The checked cast refuses ReadByte's -1 at the end of a file shorter than its
+                // lengths with OverflowException.
+                for (int i = 0; i < FlashSize; i++)             
+                    FlashFile.Add(checked((byte)fs.ReadByte()));
 
-            fs.Read(tmp,0,4);
-            FlashSize = BitConverter.ToInt32(tmp, 0);
+                fs.Read(tmp,0,4);
+                FlashSize = BitConverter.ToInt32(tmp, 0);
 
-            for (int i = 0; i < FlashSize; i++)
-                EpromFile.Add((byte)fs.ReadByte());
-
-            fs.Dispose();
+                for (int i = 0; i < FlashSize; i++)
+                    EpromFile.Add(checked((byte)fs.ReadByte()));
+            }
 
             return (FlashFile.Count + 255) / 256 + EpromFile.Count;
         }
@@ -112,8 +113,9 @@ namespace SWLoader
 
                 ErrorReceived = false;
 
-                //for All Blocks...
-                for (int j = 0; j < numOfPacks; j++)
+                //for All Blocks... The pass at j == numOfPacks only waits for the last
+                // packet's answer, so a rejected last packet is resent.
+                for (int j = 0; j <= numOfPacks; j++)
                 {   
 
                     //waiting for the device's prompt
@@ -141,6 +143,9 @@ namespace SWLoader
                         sp.DiscardInBuffer();
                         sp.DiscardOutBuffer();
                     }
+
+                    if (j == numOfPacks)
+                        break;
     
                     ErrorReceived = false;
                     int iOperates = (j * 256 + 256 <= FlashFile.Count) ? 256 : FlashFile.Count - j * 256;
@@ -173,8 +178,11 @@ namespace SWLoader
 					}
                     
                     // Clears any signal that came in during the send, so the next WaitOne waits
-                    // for the reply to this packet.
+                    // for the reply to this packet. A stop asked for meanwhile is seen here, since
+                    // its signal may have been cleared too.
                     are.Reset();
+                    if (stop_writing)
+                        break;
                     
                     // send checksum
                     if (!sendByte(CheckSum) || ErrorReceived) 
@@ -214,6 +222,7 @@ namespace SWLoader
 						if (NumOfErrors >= 10) // OPERATED 10 TIMES
                         {
                             WritingError(this, null);                           
+                            stop_writing = true;
                             break;
                         }
                     }
@@ -238,10 +247,13 @@ namespace SWLoader
                 }
                 
                 // send two ff end marks
-                tmp = new Byte[1] { 0xFF };
-                sp.Write(tmp, 0, 1);
-                tmp = new Byte[1] { 0xFF };
-                sp.Write(tmp, 0, 1);
+                if (!stop_writing)
+                {
+                    tmp = new Byte[1] { 0xFF };
+                    sp.Write(tmp, 0, 1);
+                    tmp = new Byte[1] { 0xFF };
+                    sp.Write(tmp, 0, 1);
+                }
             }
 
             sp.DiscardOutBuffer();
@@ -278,6 +290,7 @@ namespace SWLoader
             {
                 if (sp.IsOpen)
                     sp.Close();
+                sp.PortName = portName;
                 sp.Open();
             }
             catch (Exception)

@@ -51,25 +51,23 @@ namespace SWLoader
             FlashFile.Clear();
             EpromFile.Clear();
 
-            // If reading throws, the stream is not disposed and the file stays open.
-            FileStream fs = new FileStream(FlashName, FileMode.Open);
-            
-            Byte[] tmp = new Byte[4];
-            fs.Read(tmp,0,4);
-            int FlashSize = BitConverter.ToInt32(tmp, 0);
+            using (FileStream fs = new FileStream(FlashName, FileMode.Open))
+            {
+                Byte[] tmp = new Byte[4];
+                fs.Read(tmp,0,4);
+                int FlashSize = BitConverter.ToInt32(tmp, 0);
 
-            // ReadByte returns -1 past the end of the file, so a short file yields 0xFF filler
-            // bytes instead of an error.
-            for (int i = 0; i < FlashSize; i++)             
-                FlashFile.Add((byte)fs.ReadByte());
+                // ReadByte returns -1 past the end of the file, which the checked cast refuses with
+                // OverflowException, so a file shorter than its lengths is not flashed.
+                for (int i = 0; i < FlashSize; i++)             
+                    FlashFile.Add(checked((byte)fs.ReadByte()));
 
-            fs.Read(tmp,0,4);
-            FlashSize = BitConverter.ToInt32(tmp, 0);
+                fs.Read(tmp,0,4);
+                FlashSize = BitConverter.ToInt32(tmp, 0);
 
-            for (int i = 0; i < FlashSize; i++)
-                EpromFile.Add((byte)fs.ReadByte());
-
-            fs.Dispose();
+                for (int i = 0; i < FlashSize; i++)
+                    EpromFile.Add(checked((byte)fs.ReadByte()));
+            }
 
             return (FlashFile.Count + 255) / 256 + EpromFile.Count;
         }
@@ -130,7 +128,8 @@ namespace SWLoader
                     ErrorReceived = false;
                     
                     //for All Blocks...
-                    for (int j = 0; j < numOfPacks; j++)
+                    // A rejected last packet takes one more pass to be resent.
+                    for (int j = 0; j < numOfPacks || ErrorReceived; j++)
                     {
 
                         if (stop_writing)
@@ -230,7 +229,7 @@ namespace SWLoader
 
                     char A;
 
-                    for (int i = 0; i < EpromFile.Count; i++)
+                    for (int i = 0; i < EpromFile.Count || ErrorReceived; i++)
                     {
 
                         if (stop_writing)
@@ -239,14 +238,15 @@ namespace SWLoader
                         if (ErrorReceived)
                         {
                             NumOfErrors++;
-                            // Unlike the packet loop, reaching ten errors here does not set
-                            // stop_writing, so WriteComplete is raised after WritingError.
+                            // As in the packet loop, ten errors in a row end the transfer with
+                            // WritingError, and no end marks or WriteComplete follow.
                             i--;
                             if (NumOfErrors >= 10) // OPERATED 10 TIMES
                             {
                                 if (WritingError != null)
                                     WritingError(this, null);
 
+                                stop_writing = true;
                                 break;
                             }
                         }
@@ -306,18 +306,25 @@ namespace SWLoader
 
                 if (stop_writing)
                 {
-                    WriteSuspend(this, null);
+                    if (WriteSuspend != null)
+                        WriteSuspend(this, null);
                 }
                 else
                 {
-                    WriteComplete(this, null);
+                    if (WriteComplete != null)
+                        WriteComplete(this, null);
                 }
             }
             catch
             {
-                // Any exception, including a read timeout or the port being closed by StopWriting,
-                // is reported only as WritingError.
-                if(WritingError != null)
+                // A read that fails because StopWriting closed the port is a stop; any other
+                // exception, a read timeout included, is reported as WritingError.
+                if (stop_writing)
+                {
+                    if (WriteSuspend != null)
+                        WriteSuspend(this, null);
+                }
+                else if(WritingError != null)
                     WritingError(this, null);
             }
             finally
@@ -334,8 +341,8 @@ namespace SWLoader
         public event EventHandler WriteSuspend;    
 
         /// <summary>
-        /// Returns false if the name is empty or the port cannot be opened; the name is only
-        /// checked, since the port was chosen in the constructor.
+        /// Returns false if the name is empty or the port cannot be opened; the port is opened
+        /// under the name given here.
         /// </summary>
         public bool WriteFlash(string portName)
         {
@@ -350,6 +357,7 @@ namespace SWLoader
             {
                 if (sp.IsOpen)
                     sp.Close();
+                sp.PortName = portName;
                 sp.Open();
             }
             catch (Exception)

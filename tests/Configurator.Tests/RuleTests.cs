@@ -72,6 +72,13 @@ namespace Configurator.Tests
                 }
                 Assert.Equal((size == 1000 ? 4 : 2) + 20, new SWLoader.SWLoader_v2().FillFlash(file));
             }
+            // A file shorter than its lengths say is refused, not filled up with 0xFF.
+            using (BinaryWriter w = new BinaryWriter(File.Create(file)))
+            {
+                w.Write(300);
+                w.Write(new byte[200]);
+            }
+            Assert.Throws<OverflowException>(() => new SWLoader.SWLoader_v2().FillFlash(file));
         }
     }
 }
