@@ -44,7 +44,22 @@ namespace Configurator.Tests
                 Assert.False(Ui.Get(() => f.Control<Button>("button1").Enabled));
                 Thread.Sleep(7000);
                 Assert.Equal(new[] { "STATE", "GET001" }, device.Commands());
-                Assert.DoesNotContain(Run("ls", "-l /proc/" + Process.GetCurrentProcess().Id + "/fd").Split('\n'), l => l.EndsWith("-> " + pts));
+                Assert.False(HoldsOpen(pts));
+
+                // Read or write pressed again while the first one waits: the first is aborted,
+                // not left talking beside the second.
+                foreach (string job in new[] { "button1_Click", "button2_Click" })
+                {
+                    int sent = device.Commands().Length;
+                    f.Click(job);
+                    Assert.True(Ui.WaitFor(() => device.Commands().Length > sent));
+                    Thread first = f.Control<Thread>(job == "button1_Click" ? "readerThread" : "writerThread");
+                    f.Click(job);
+                    Ui.CloseMessageBox("");
+                    Assert.True(Ui.WaitFor(() => !first.IsAlive));
+                    f.Call("stopThreads");
+                    Ui.CloseMessageBox("");
+                }
 
                 Ui.Do(() => f.Control<ComboBox>("comboBox1").Text = "/dev/ttyNoSuchPort");
                 f.Post("button5_Click", f, EventArgs.Empty);
@@ -181,6 +196,12 @@ namespace Configurator.Tests
             catch (IOException) { }
         }
 
+        /// <summary>Whether this process has the pty (its /dev/pts path) open.</summary>
+        static bool HoldsOpen(string pts)
+        {
+            return Run("ls", "-l /proc/" + Process.GetCurrentProcess().Id + "/fd").Split('\n').Any(l => l.EndsWith("-> " + pts));
+        }
+
         static string Run(string file, string arguments)
         {
             Process p = DeviceStandIn.Start(file, arguments);
@@ -200,9 +221,12 @@ namespace Configurator.Tests
                 c.ConnectionEstablished += (s, e) => established++;
                 c.ConnectionLost += (s, e) => lost++;
                 c.DataReceivedToLog += (s, e) => { };
+                string pts = Run("readlink", "-f " + PtyPair.Port).Trim();
+                // Connecting again closes the port the first Connect opened.
+                c.Connect(PtyPair.Port);
                 c.Connect(PtyPair.Port);
                 Assert.True(c.ConnectionStatus());
-                Assert.Equal(1, established);
+                Assert.Equal(2, established);
                 string answer = c.GetAnswer(GC_101_SIM900.Owner.RequestOwner(2));
                 Assert.Equal(File.ReadAllLines(DeviceStandIn.Memory("gc_101_sim900.txt")).Single(l => l.StartsWith("GET002\t")).Split('\t')[1], answer);
                 Assert.Equal("", new GC_101_SIM900.Owner(answer).Phone);
@@ -220,7 +244,8 @@ namespace Configurator.Tests
                 Assert.False(((Thread)typeof(Communicator).GetField("DataSender", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c)).IsAlive);
                 Assert.Equal(1, lost);
                 Assert.False(c.ConnectionStatus());
-                Assert.Equal(new[] { "PROG", "STATE", "GET002", "SET5x", "GET004" }, device.Commands());
+                Assert.Equal(new[] { "PROG", "STATE", "PROG", "STATE", "GET002", "SET5x", "GET004" }, device.Commands());
+                Assert.False(HoldsOpen(pts));
             }
 
             using (PtyPair pty = new PtyPair())
