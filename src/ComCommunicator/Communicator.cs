@@ -124,8 +124,9 @@ namespace ComCommunicator
 
         public void Disconnect()
         {
-            // A batch still sending is stopped first, so it does not use the closed port.
-            if (DataSender != null && DataSender.IsAlive)
+            // A batch still sending is stopped first, so it does not use the closed port (unless
+            // this is that batch's own thread, calling from one of its handlers).
+            if (DataSender != null && DataSender.IsAlive && DataSender != Thread.CurrentThread)
             {
                 DataSender.Abort();
                 DataSender.Join();
