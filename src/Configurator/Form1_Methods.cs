@@ -649,8 +649,10 @@ namespace Configurator
 			// A zero or non-numeric threshold defaults to 95 for row 1 and 100 for row 2.
 			if ((tmp == 0) && (start == 1)) tmp = 95;
 			if ((tmp == 0) && (start == 2)) tmp = 100;
-			// Clamped to a byte first, so 300 reaches the record's own 50..113 clamp as 255, not as 44.
-			x.treshold = (byte)Math.Max(0, Math.Min(255, tmp));
+			// Capped to a byte first, so 300 reaches the record's own 50..113 clamp as 255, not as 44.
+			if (tmp > 255) tmp = 255;
+			if (tmp < 0) tmp = 0;
+			x.treshold = (byte)tmp;
 
 			x.call = Convert.ToBoolean(dataGridView6.Rows[start - 1].Cells["dataGridViewComboBoxColumn3"].Value);
 			x.sms = Convert.ToBoolean(dataGridView6.Rows[start - 1].Cells["dataGridViewCheckBoxColumn8"].Value);
