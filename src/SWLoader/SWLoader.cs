@@ -21,7 +21,7 @@ namespace SWLoader
         private ArrayList EpromFile = new ArrayList();
         private int NumOfErrors = 0;
 
-        private Thread t = null;
+        private Thread WritingThread = null;
 
         private bool stop_writing = false;
 
@@ -148,29 +148,29 @@ namespace SWLoader
                         break;
     
                     ErrorReceived = false;
-                    int iOperates = (j * 256 + 256 <= FlashFile.Count) ? 256 : FlashFile.Count - j * 256;
+                    int packetSize = (j * 256 + 256 <= FlashFile.Count) ? 256 : FlashFile.Count - j * 256;
                     byte CheckSum = 0;
 
-                    for (int i = 0; i < iOperates; i++)                    
+                    for (int i = 0; i < packetSize; i++)                    
 						CheckSum += ar[i +  j * 256];	                   
 
                     // send address
-                    if (!sendByte((byte)((byte)(j >> 8))))
+                    if (!sendByte((byte)(j >> 8)))
                         continue;
-                    if (!sendByte((byte)((byte)(j))))
+                    if (!sendByte((byte)j))
                         continue;
 					
 					// send data size
-                    if (!sendByte((byte)((byte)(iOperates >> 8))))
+                    if (!sendByte((byte)(packetSize >> 8)))
                         continue;
-                    if (!sendByte((byte)((byte)(iOperates))))
+                    if (!sendByte((byte)packetSize))
                         continue;
 
                     // send data
                     if (!ErrorReceived)
 					{
 						int firstIndex = j * 256;
-						int maxIndex = firstIndex + iOperates;
+						int maxIndex = firstIndex + packetSize;
 
 						for (int i = firstIndex; i < maxIndex; i++)							 
 							if (!sendByte(ar[i]))
@@ -227,19 +227,19 @@ namespace SWLoader
                         }
                     }
 
-                    byte addrH = (byte)((byte)(i >> 8));
-                    byte addrL = (byte)((byte)(i));
+                    byte addrH = (byte)(i >> 8);
+                    byte addrL = (byte)i;
                     byte data = (byte)EpromFile[i];
                     byte checksum = (byte)(addrH + addrL + data);
 
                     // send address
-                    tmp = new Byte[1] { (byte)addrH };
+                    tmp = new Byte[1] { addrH };
                     sp.Write(tmp, 0, 1);
-                    tmp = new Byte[1] { (byte)addrL };
+                    tmp = new Byte[1] { addrL };
                     sp.Write(tmp, 0, 1);
-                    tmp = new Byte[1] { (byte)data };
+                    tmp = new Byte[1] { data };
                     sp.Write(tmp, 0, 1);          
-                    tmp = new Byte[1] { (byte)checksum };
+                    tmp = new Byte[1] { checksum };
                     sp.Write(tmp, 0, 1); 
 
                     if (NumOfErrors == 0)
@@ -298,10 +298,10 @@ namespace SWLoader
                 return false;
             }
 
-            t = new Thread(FlashWriter);
+            WritingThread = new Thread(FlashWriter);
             // This thread is not a background thread, so it keeps the process alive while it
             // waits.
-            t.Start();
+            WritingThread.Start();
             return true;
         }
 
@@ -320,8 +320,8 @@ namespace SWLoader
                 sp.Dispose();
             }
 
-            if (t != null && t.ThreadState == ThreadState.Running)              
-                t.Abort(); 
+            if (WritingThread != null && WritingThread.ThreadState == ThreadState.Running)              
+                WritingThread.Abort(); 
         }
     }
 }

@@ -21,7 +21,7 @@ namespace SWLoader
         private ArrayList EpromFile = new ArrayList();
         private int NumOfErrors = 0;
 
-        private Thread WritingTheread = null;
+        private Thread WritingThread = null;
 
         private bool stop_writing = false;
 
@@ -153,16 +153,13 @@ namespace SWLoader
                         }
 
                         ErrorReceived = false;
-                        int iOperates = (j * 256 + 256 <= FlashFile.Count) ? 256 : FlashFile.Count - j * 256;
+                        int packetSize = (j * 256 + 256 <= FlashFile.Count) ? 256 : FlashFile.Count - j * 256;
                         byte CheckSum = 0;
 
                         // Checksum is the byte sum of the packet's data bytes modulo 256; addresses and
                         // the size field are not included.
-                        for (int i = 0; i < iOperates; i++)
-                        {
-                            byte F = ar[i + j * 256];
-                            CheckSum += F;                           
-                        }
+                        for (int i = 0; i < packetSize; i++)
+                            CheckSum += ar[i + j * 256];
                                              
                         A = 'a';
 
@@ -178,20 +175,20 @@ namespace SWLoader
                         } while (A != 'P');
                                                
                         // send address
-                        sp.Write(new Byte[1] { (byte)((byte)(j >> 8)) }, 0, 1);
+                        sp.Write(new Byte[1] { (byte)(j >> 8) }, 0, 1);
                         // The address field is the block number, high byte first, not a byte
                         // offset; block 300 is sent as 0x01 0x2C.
-                        sp.Write(new Byte[1] { (byte)((byte)j) }, 0, 1);
+                        sp.Write(new Byte[1] { (byte)j }, 0, 1);
 
                         // send data size
-                        sp.Write(new Byte[1] { (byte)((byte)(iOperates >> 8)) }, 0, 1);
-                        sp.Write(new Byte[1] { (byte)((byte)iOperates) }, 0, 1);
+                        sp.Write(new Byte[1] { (byte)(packetSize >> 8) }, 0, 1);
+                        sp.Write(new Byte[1] { (byte)packetSize }, 0, 1);
 
                         // send data
-                        sp.Write(ar, j * 256, iOperates);
+                        sp.Write(ar, j * 256, packetSize);
 
                         // send checksum
-                        sp.Write(new Byte[1] { (byte)(CheckSum) }, 0, 1);
+                        sp.Write(new Byte[1] { CheckSum }, 0, 1);
                     
                         // A single ! acknowledges the packet; any other char marks it for retry on
                         // the next pass.
@@ -251,8 +248,8 @@ namespace SWLoader
                             }
                         }
 
-                        byte addrH = (byte)((byte)(i >> 8));
-                        byte addrL = (byte)((byte)(i));
+                        byte addrH = (byte)(i >> 8);
+                        byte addrL = (byte)i;
                         byte data = (byte)EpromFile[i];
                         // Each settings record is the 16-bit index, high byte first, plus one data
                         // byte; its checksum is their sum modulo 256, so index 0x0102 with data
@@ -273,10 +270,10 @@ namespace SWLoader
                         } while (A != 'B');
 
                         // send address and data and checksum
-                        sp.Write(new Byte[1] { (byte)addrH }, 0, 1);
-                        sp.Write(new Byte[1] { (byte)addrL }, 0, 1);
-                        sp.Write(new Byte[1] { (byte)data }, 0, 1);
-                        sp.Write(new Byte[1] { (byte)checksum }, 0, 1);
+                        sp.Write(new Byte[1] { addrH }, 0, 1);
+                        sp.Write(new Byte[1] { addrL }, 0, 1);
+                        sp.Write(new Byte[1] { data }, 0, 1);
+                        sp.Write(new Byte[1] { checksum }, 0, 1);
 
                         A = (char)sp.ReadChar();
 
@@ -365,10 +362,10 @@ namespace SWLoader
                 return false;
             }
 
-            WritingTheread = new Thread(FlashWriter);
+            WritingThread = new Thread(FlashWriter);
             // Marked background so an unfinished transfer does not keep the process alive.
-            WritingTheread.IsBackground = true;
-            WritingTheread.Start();
+            WritingThread.IsBackground = true;
+            WritingThread.Start();
 
             return true;
         }
@@ -393,8 +390,8 @@ namespace SWLoader
 
             // Abort is attempted only when the thread is running; a thread blocked in a read is in
             // WaitSleepJoin and is left alone.
-            if (WritingTheread != null && WritingTheread.ThreadState == ThreadState.Running)              
-                WritingTheread.Abort(); 
+            if (WritingThread != null && WritingThread.ThreadState == ThreadState.Running)              
+                WritingThread.Abort(); 
         }
     }
 }
