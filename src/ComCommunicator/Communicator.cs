@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using IOPort= System.IO.Ports.SerialPort;
 using System.IO.Ports;
 using System.Threading;
 using System.Windows.Forms;
@@ -14,7 +13,7 @@ namespace ComCommunicator
     /// </summary>
     public class Communicator
     {
-        private IOPort PORT = new IOPort();
+        private SerialPort PORT = new SerialPort();
         private bool connected = false;
         private AutoResetEvent are = new AutoResetEvent(false);
         private Thread DataSender = null;
@@ -61,7 +60,7 @@ namespace ComCommunicator
             // A port left open by an earlier Connect is closed before the name is opened again.
             PORT.Close();
             PORT = null;
-            PORT = new IOPort();
+            PORT = new SerialPort();
             PORT.PortName = portName;
             PORT.BaudRate = 9600;
             PORT.Parity = Parity.None;
@@ -100,7 +99,6 @@ namespace ComCommunicator
             // s each) are swallowed, so the worst case is about 20 s plus the pauses.
             for (int i = 0; i < 10; i++)
             {
-                char[] buff = new char[2];
                 PORT.Write("STATE" + NewLine);
                 try
                 {
@@ -271,7 +269,7 @@ namespace ComCommunicator
                     else
                     {
                         DataReceived(null, new DataReceivedEventArgs(ReceivedString)); 
-                        ((DataToSend)data).answerreceived((object)null, null);
+                        ((DataToSend)data).answerreceived(null, null);
                     }
                 } while(!success && counter < 10);
             }
@@ -382,7 +380,7 @@ namespace ComCommunicator
         public static List<string> GetPortNames()
         {
             List<string> ports = new List<string>();
-            string[] sp = IOPort.GetPortNames();
+            string[] sp = SerialPort.GetPortNames();
             foreach (string s in sp)
                 ports.Add(s);
             return ports;
