@@ -73,7 +73,7 @@ namespace Encoders
         /// Inverse of GetGroupsFromString: lists set bits 0 to 7 as ";"-separated numbers in
         /// ascending order. For example, 5 gives "0;2" and 0 gives an empty string.
         /// </summary>
-        public static string GetGroupsStirngFromByte(byte groupByte)
+        public static string GetGroupsStringFromByte(byte groupByte)
 
         {
 
@@ -398,7 +398,7 @@ namespace Encoders
             }
 
 
-            public static string Fileter = "HWI";
+            public static string Filter = "HWI";
 
         }
 
@@ -513,7 +513,7 @@ namespace Encoders
 
                 // Subtracting '0' (48) turns a digit character into its value. The same pattern is
                 // used for every single-digit flag below; any digit other than 0 reads as true.
-                this.message_type = (byte)(message[4] - (char)48);
+                this.message_type = (byte)(message[4] - 48);
 
                 this.sensor_num = Convert.ToByte(message.Substring(5, 3));
 
@@ -521,9 +521,9 @@ namespace Encoders
 
                 this.last_sig = Convert.ToByte(message.Substring(13, 3));
 
-                this.answer_to_config = Convert.ToBoolean(message[16] - (char)48);
+                this.answer_to_config = Convert.ToBoolean(message[16] - 48);
 
-                this.add_sensor = Convert.ToBoolean(message[17] - (char)48);
+                this.add_sensor = Convert.ToBoolean(message[17] - 48);
 
 
 
@@ -531,7 +531,7 @@ namespace Encoders
 
                 {
 
-                    this.active = Convert.ToBoolean(message[18] - (char)48);
+                    this.active = Convert.ToBoolean(message[18] - 48);
 
                     this.zone_id = Convert.ToByte(message.Substring(19, 3));
 
@@ -716,11 +716,11 @@ namespace Encoders
 
                 this.code_crc16 = Convert.ToUInt16(message.Substring(8, 5));
 
-                this.active = Convert.ToBoolean(message[13] - (char)48);
+                this.active = Convert.ToBoolean(message[13] - 48);
 
-                this.action_add = Convert.ToBoolean(message[14] - (char)48);
+                this.action_add = Convert.ToBoolean(message[14] - 48);
 
-                this.answer_to_config = Convert.ToBoolean(message[15] - (char)48);
+                this.answer_to_config = Convert.ToBoolean(message[15] - 48);
 
                 if (this.answer_to_config)
 
@@ -1132,7 +1132,7 @@ namespace Encoders
             {
                 this.Id = int.Parse(message[5].ToString() + message[6].ToString());
                 string _phone = "";
-                this.owner_on = Convert.ToBoolean(message[7] - (char)48);
+                this.owner_on = Convert.ToBoolean(message[7] - 48);
                 // phone_len counts the "+" as well, so phone_len - 1 digits follow.
                 this.phone_len = byte.Parse(message.Substring(8, 2));
                 if (this.phone_len > 0)
@@ -1158,38 +1158,38 @@ namespace Encoders
                     _phone = "";
                 this.Phone = _phone;
 
-                this.call = Convert.ToBoolean(message[34] - (char)48);
-                this.sms = Convert.ToBoolean(message[35] - (char)48);
-                this.zone_1 = Convert.ToBoolean(message[36] - (char)48);
-                this.zone_2 = Convert.ToBoolean(message[37] - (char)48);
-                this.zone_3 = Convert.ToBoolean(message[38] - (char)48);
-                this.zone_4 = Convert.ToBoolean(message[39] - (char)48);
-                this.ext_ADC_1 = Convert.ToBoolean(message[40] - (char)48);
+                this.call = Convert.ToBoolean(message[34] - 48);
+                this.sms = Convert.ToBoolean(message[35] - 48);
+                this.zone_1 = Convert.ToBoolean(message[36] - 48);
+                this.zone_2 = Convert.ToBoolean(message[37] - 48);
+                this.zone_3 = Convert.ToBoolean(message[38] - 48);
+                this.zone_4 = Convert.ToBoolean(message[39] - 48);
+                this.ext_ADC_1 = Convert.ToBoolean(message[40] - 48);
 
-                this.w_zone_1 = Convert.ToBoolean(message[41] - (char)48);
-                this.w_zone_2 = Convert.ToBoolean(message[42] - (char)48);
-                this.w_zone_3 = Convert.ToBoolean(message[43] - (char)48);
-                this.w_zone_4 = Convert.ToBoolean(message[44] - (char)48);
+                this.w_zone_1 = Convert.ToBoolean(message[41] - 48);
+                this.w_zone_2 = Convert.ToBoolean(message[42] - 48);
+                this.w_zone_3 = Convert.ToBoolean(message[43] - 48);
+                this.w_zone_4 = Convert.ToBoolean(message[44] - 48);
 
-                this.w_zone_5 = Convert.ToBoolean(message[45] - (char)48);
-                this.w_zone_6 = Convert.ToBoolean(message[46] - (char)48);
-                this.w_zone_7 = Convert.ToBoolean(message[47] - (char)48);
-                this.w_zone_8 = Convert.ToBoolean(message[48] - (char)48);
+                this.w_zone_5 = Convert.ToBoolean(message[45] - 48);
+                this.w_zone_6 = Convert.ToBoolean(message[46] - 48);
+                this.w_zone_7 = Convert.ToBoolean(message[47] - 48);
+                this.w_zone_8 = Convert.ToBoolean(message[48] - 48);
 
-                this.w_zone_9 = Convert.ToBoolean(message[49] - (char)48);
-                this.w_zone_10 = Convert.ToBoolean(message[50] - (char)48);
-                this.w_zone_11 = Convert.ToBoolean(message[51] - (char)48);
-                this.w_zone_12 = Convert.ToBoolean(message[52] - (char)48);
+                this.w_zone_9 = Convert.ToBoolean(message[49] - 48);
+                this.w_zone_10 = Convert.ToBoolean(message[50] - 48);
+                this.w_zone_11 = Convert.ToBoolean(message[51] - 48);
+                this.w_zone_12 = Convert.ToBoolean(message[52] - 48);
 
-                this.turn_alarm_on = Convert.ToBoolean(message[53] - (char)48);
-                this.turn_alarm_off = Convert.ToBoolean(message[54] - (char)48);
-                this.set_system = Convert.ToBoolean(message[55] - (char)48);
-                this.auto_answer = Convert.ToBoolean(message[56] - (char)48);
-                this.on_off_guard = Convert.ToBoolean(message[57] - (char)48);
-                this.exit_1 = Convert.ToBoolean(message[58] - (char)48);
-                this.exit_2 = Convert.ToBoolean(message[59] - (char)48);
-                this.exit_3 = Convert.ToBoolean(message[60] - (char)48);
-                this.exit_4 = Convert.ToBoolean(message[61] - (char)48);
+                this.turn_alarm_on = Convert.ToBoolean(message[53] - 48);
+                this.turn_alarm_off = Convert.ToBoolean(message[54] - 48);
+                this.set_system = Convert.ToBoolean(message[55] - 48);
+                this.auto_answer = Convert.ToBoolean(message[56] - 48);
+                this.on_off_guard = Convert.ToBoolean(message[57] - 48);
+                this.exit_1 = Convert.ToBoolean(message[58] - 48);
+                this.exit_2 = Convert.ToBoolean(message[59] - 48);
+                this.exit_3 = Convert.ToBoolean(message[60] - 48);
+                this.exit_4 = Convert.ToBoolean(message[61] - 48);
                 // On read, character 62 is the reject action and 63 is the answer action. Any
                 // value other than 0 to 2 keeps the previous text.
                 if (message[62].ToString() == "0") this.action_reject = "Игнорировать";
@@ -1199,17 +1199,17 @@ namespace Encoders
                 if (message[63].ToString() == "1") this.action_answer = "Стоп этот номер";
                 if (message[63].ToString() == "2") this.action_answer = "Стоп все";
 
-                this.low_sig = Convert.ToBoolean(message[64] - (char)48);
-                this.no_sig = Convert.ToBoolean(message[65] - (char)48);
-                this.temp = Convert.ToBoolean(message[66] - (char)48);
+                this.low_sig = Convert.ToBoolean(message[64] - 48);
+                this.no_sig = Convert.ToBoolean(message[65] - 48);
+                this.temp = Convert.ToBoolean(message[66] - 48);
                 this.groups_no = byte.Parse(message.Substring(67, 3));
 
-                this.power = Convert.ToBoolean(message[70] - (char)48);
-                this.alarm_button = Convert.ToBoolean(message[71] - (char)48);
-                this.s_tamper = Convert.ToBoolean(message[72] - (char)48);
-                this.s_battery = Convert.ToBoolean(message[73] - (char)48);
-                this.s_test = Convert.ToBoolean(message[74] - (char)48);
-                this.s_jamming = Convert.ToBoolean(message[75] - (char)48);
+                this.power = Convert.ToBoolean(message[70] - 48);
+                this.alarm_button = Convert.ToBoolean(message[71] - 48);
+                this.s_tamper = Convert.ToBoolean(message[72] - 48);
+                this.s_battery = Convert.ToBoolean(message[73] - 48);
+                this.s_test = Convert.ToBoolean(message[74] - 48);
+                this.s_jamming = Convert.ToBoolean(message[75] - 48);
             }
 
             public static string RequestOwner(int Id)
@@ -1533,7 +1533,7 @@ namespace Encoders
                  // The one-digit number is taken as sent, without subtracting one.
                  this.Id = int.Parse(message[4].ToString());
 
-                 this.on_guard = Convert.ToBoolean(message[5] - (char)48);
+                 this.on_guard = Convert.ToBoolean(message[5] - 48);
 
                  if (message[6].ToString() == "1") this.ok_value = "Замыкание";
 
@@ -1541,11 +1541,11 @@ namespace Encoders
                  if (message[6].ToString() == "2") this.ok_value = "Изменение";
                  if (message[6].ToString() == "3") this.ok_value = "Пост-снят";
 
-                 this.call = Convert.ToBoolean(message[7] - (char)48);
-                 this.sms = Convert.ToBoolean(message[8] - (char)48); 
-                 this.on_guard_monitor = Convert.ToBoolean(message[9] - (char)48);
-                 this.off_guard_monitor = Convert.ToBoolean(message[10] - (char)48);
-                 this.should_be_closed = Convert.ToBoolean(message[11] - (char)48);
+                 this.call = Convert.ToBoolean(message[7] - 48);
+                 this.sms = Convert.ToBoolean(message[8] - 48); 
+                 this.on_guard_monitor = Convert.ToBoolean(message[9] - 48);
+                 this.off_guard_monitor = Convert.ToBoolean(message[10] - 48);
+                 this.should_be_closed = Convert.ToBoolean(message[11] - 48);
                  this.filter_time = int.Parse(message.Substring(12, 3)); 
 
 
@@ -1555,10 +1555,10 @@ namespace Encoders
                  if (message[15].ToString() == "2") this.filter_units = "мин";
 
 
-                this.on_guard_delay_is_on = Convert.ToBoolean(message[16] - (char)48);
+                this.on_guard_delay_is_on = Convert.ToBoolean(message[16] - 48);
                  this.alarm_delay_time = byte.Parse(message.Substring(17, 3)); 
 
-                this.ignore_time_is_on = Convert.ToBoolean(message[20] - (char)48);
+                this.ignore_time_is_on = Convert.ToBoolean(message[20] - 48);
                  if (message[21].ToString() == "0") this.curr_state = "Закрыт";
                  if (message[21].ToString() == "1") this.curr_state = "Открыт";
                  this.groups_no = byte.Parse(message.Substring(22, 3)); 
@@ -1751,21 +1751,21 @@ namespace Encoders
                 this.sms_text = TextProcessing.DecodeSMSText(message.Substring(10, 60), this.sms_len);
 
 
-                this.on_guard = Convert.ToBoolean(message[70] - (char)48); 
+                this.on_guard = Convert.ToBoolean(message[70] - 48); 
 
-                this.call = Convert.ToBoolean(message[71] - (char)48);
+                this.call = Convert.ToBoolean(message[71] - 48);
 
-                this.sms = Convert.ToBoolean(message[72] - (char)48);
+                this.sms = Convert.ToBoolean(message[72] - 48);
 
-                this.off_guard_monitor = Convert.ToBoolean(message[73] - (char)48);
+                this.off_guard_monitor = Convert.ToBoolean(message[73] - 48);
 
-                this.on_guard_monitor = Convert.ToBoolean(message[74] - (char)48);
+                this.on_guard_monitor = Convert.ToBoolean(message[74] - 48);
 
                 this.alarm_delay_time = byte.Parse(message.Substring(75, 3));
 
-                this.on_guard_delay_is_on = Convert.ToBoolean(message[78] - (char)48);
+                this.on_guard_delay_is_on = Convert.ToBoolean(message[78] - 48);
 
-                this.ignore_time_is_on = Convert.ToBoolean(message[79] - (char)48);
+                this.ignore_time_is_on = Convert.ToBoolean(message[79] - 48);
 
                 this.groups_no = byte.Parse(message.Substring(80, 3));
 
@@ -1890,11 +1890,11 @@ namespace Encoders
 
                 this.sms_text = TextProcessing.DecodeSMSText(message.Substring(9, 60), this.sms_len);
 
-                this.on_guard = Convert.ToBoolean(message[69] - (char)48);
-                this.call = Convert.ToBoolean(message[70] - (char)48);
-                this.sms = Convert.ToBoolean(message[71] - (char)48);
-                this.off_guard_monitor = Convert.ToBoolean(message[72] - (char)48);
-                this.on_guard_monitor = Convert.ToBoolean(message[73] - (char)48);
+                this.on_guard = Convert.ToBoolean(message[69] - 48);
+                this.call = Convert.ToBoolean(message[70] - 48);
+                this.sms = Convert.ToBoolean(message[71] - 48);
+                this.off_guard_monitor = Convert.ToBoolean(message[72] - 48);
+                this.on_guard_monitor = Convert.ToBoolean(message[73] - 48);
 
                 this.groups_no = byte.Parse(message.Substring(74, 3));
 
@@ -2223,17 +2223,17 @@ namespace Encoders
 
                 if(this.Id==1) this.adc_number = "1.2";
 
-                this.on_guard = Convert.ToBoolean(message[4] - (char)48); 
+                this.on_guard = Convert.ToBoolean(message[4] - 48); 
 
-                this.call = Convert.ToBoolean(message[5] - (char)48);
+                this.call = Convert.ToBoolean(message[5] - 48);
 
-                this.sms = Convert.ToBoolean(message[6] - (char)48); 
+                this.sms = Convert.ToBoolean(message[6] - 48); 
 
-                this.on_guard_monitor = Convert.ToBoolean(message[7] - (char)48);
+                this.on_guard_monitor = Convert.ToBoolean(message[7] - 48);
 
-                this.off_guard_monitor = Convert.ToBoolean(message[8] - (char)48);
+                this.off_guard_monitor = Convert.ToBoolean(message[8] - 48);
 
-                this.should_be_closed = Convert.ToBoolean(message[9] - (char)48);
+                this.should_be_closed = Convert.ToBoolean(message[9] - 48);
 
                 this.filter_time = byte.Parse(message.Substring(10, 3)); 
 
@@ -2243,11 +2243,11 @@ namespace Encoders
 
                 if (message[13].ToString() == "0") this.filter_units = "msec*10";
 
-                this.on_guard_delay_is_on = Convert.ToBoolean(message[14] - (char)48);
+                this.on_guard_delay_is_on = Convert.ToBoolean(message[14] - 48);
 
                 this.alarm_delay_time = byte.Parse(message.Substring(15, 3));
 
-                this.ignore_time_is_on = Convert.ToBoolean(message[18] - (char)48);
+                this.ignore_time_is_on = Convert.ToBoolean(message[18] - 48);
 
                 // Goes through the setter, so a reading above 16 V is stored as 16.
                 this.treshold = (float)(float)(int.Parse(message.Substring(19, 3))*VoltageKoefficient); 
@@ -2508,19 +2508,19 @@ namespace Encoders
 
                 this.Id = int.Parse(message.Substring(4,1));
 
-                this.on_guard = Convert.ToBoolean(message[5] - (char)48);
+                this.on_guard = Convert.ToBoolean(message[5] - 48);
 
                 this.treshold = (byte)(113 - byte.Parse(message.Substring(6, 3)) * 2);
 
-                this.call = Convert.ToBoolean(message[9] - (char)48);
+                this.call = Convert.ToBoolean(message[9] - 48);
 
-                this.sms = Convert.ToBoolean(message[10] - (char)48); 
+                this.sms = Convert.ToBoolean(message[10] - 48); 
 
-                this.on_guard_monitor = Convert.ToBoolean(message[11] - (char)48);
+                this.on_guard_monitor = Convert.ToBoolean(message[11] - 48);
 
-                this.off_guard_monitor = Convert.ToBoolean(message[12] - (char)48);
+                this.off_guard_monitor = Convert.ToBoolean(message[12] - 48);
 
-                this.should_be_closed = Convert.ToBoolean(message[13] - (char)48);
+                this.should_be_closed = Convert.ToBoolean(message[13] - 48);
 
                 this.filter_time = byte.Parse(message.Substring(14, 3));
 
@@ -2549,7 +2549,7 @@ namespace Encoders
 
 
 
-                this.ignore_time_is_on = Convert.ToBoolean(message[18] - (char)48); 
+                this.ignore_time_is_on = Convert.ToBoolean(message[18] - 48); 
 
                 this.curr_signal = (byte)(113 - byte.Parse(message.Substring(19, 3)) * 2); 
 
@@ -2806,21 +2806,21 @@ namespace Encoders
                 this.Id = int.Parse(message.Substring(5,1));
 
 
-                    this.on_guard = Convert.ToBoolean(message[6] - (char)48);
+                    this.on_guard = Convert.ToBoolean(message[6] - 48);
 
                     byte b = byte.Parse(message.Substring(7, 3));
 
                     this.treshold = (short)unpackTempValue(b);
 
-                    this.call = Convert.ToBoolean(message[10] - (char)48); 
+                    this.call = Convert.ToBoolean(message[10] - 48); 
 
-                    this.sms = Convert.ToBoolean(message[11] - (char)48);
+                    this.sms = Convert.ToBoolean(message[11] - 48);
 
-                    this.on_guard_monitor = Convert.ToBoolean(message[12] - (char)48); 
+                    this.on_guard_monitor = Convert.ToBoolean(message[12] - 48); 
 
-                    this.off_guard_monitor = Convert.ToBoolean(message[13] - (char)48); 
+                    this.off_guard_monitor = Convert.ToBoolean(message[13] - 48); 
 
-                    this.should_be_closed = Convert.ToBoolean(message[14] - (char)48); 
+                    this.should_be_closed = Convert.ToBoolean(message[14] - 48); 
 
                     this.filter_time = byte.Parse(message.Substring(15, 3));
 
@@ -2840,7 +2840,7 @@ namespace Encoders
 
                     }
 
-                    this.ignore_time_is_on = Convert.ToBoolean(message[19] - (char)48);
+                    this.ignore_time_is_on = Convert.ToBoolean(message[19] - 48);
 
                     b = byte.Parse(message.Substring(20, 3));
                     this.curr_temp = (short)unpackTempValue(b);
@@ -3135,79 +3135,79 @@ namespace Encoders
 
 
 
-                this.invert = Convert.ToBoolean(message[8] - (char)48); 
+                this.invert = Convert.ToBoolean(message[8] - 48); 
 
 
 
-                this.zone_1 = Convert.ToBoolean(message[9] - (char)48);
+                this.zone_1 = Convert.ToBoolean(message[9] - 48);
 
-                this.zone_2 = Convert.ToBoolean(message[10] - (char)48);
+                this.zone_2 = Convert.ToBoolean(message[10] - 48);
 
-                this.zone_3 = Convert.ToBoolean(message[11] - (char)48);
+                this.zone_3 = Convert.ToBoolean(message[11] - 48);
 
-                this.zone_4 = Convert.ToBoolean(message[12] - (char)48);
+                this.zone_4 = Convert.ToBoolean(message[12] - 48);
 
-                this.w_zone_1 = Convert.ToBoolean(message[13] - (char)48);
+                this.w_zone_1 = Convert.ToBoolean(message[13] - 48);
 
-                this.w_zone_2 = Convert.ToBoolean(message[14] - (char)48);
+                this.w_zone_2 = Convert.ToBoolean(message[14] - 48);
 
-                this.w_zone_3 = Convert.ToBoolean(message[15] - (char)48);
+                this.w_zone_3 = Convert.ToBoolean(message[15] - 48);
 
-                this.w_zone_4 = Convert.ToBoolean(message[16] - (char)48);
-
-
-
-                this.w_zone_5 = Convert.ToBoolean(message[17] - (char)48);
-
-                this.w_zone_6 = Convert.ToBoolean(message[18] - (char)48);
-
-                this.w_zone_7 = Convert.ToBoolean(message[19] - (char)48);
-
-                this.w_zone_8 = Convert.ToBoolean(message[20] - (char)48);
+                this.w_zone_4 = Convert.ToBoolean(message[16] - 48);
 
 
 
-                this.w_zone_9 = Convert.ToBoolean(message[21] - (char)48);
+                this.w_zone_5 = Convert.ToBoolean(message[17] - 48);
 
-                this.w_zone_10 = Convert.ToBoolean(message[22] - (char)48);
+                this.w_zone_6 = Convert.ToBoolean(message[18] - 48);
 
-                this.w_zone_11 = Convert.ToBoolean(message[23] - (char)48);
+                this.w_zone_7 = Convert.ToBoolean(message[19] - 48);
 
-                this.w_zone_12 = Convert.ToBoolean(message[24] - (char)48);
-
-
-
-                this.ext_ADC_LOW = Convert.ToBoolean(message[25] - (char)48);
-
-                this.ext_ADC_HIGH = Convert.ToBoolean(message[26] - (char)48);
+                this.w_zone_8 = Convert.ToBoolean(message[20] - 48);
 
 
 
-                this.low_sig = Convert.ToBoolean(message[27] - (char)48);
+                this.w_zone_9 = Convert.ToBoolean(message[21] - 48);
 
-                this.no_sig = Convert.ToBoolean(message[28] - (char)48);
+                this.w_zone_10 = Convert.ToBoolean(message[22] - 48);
 
-                this.low_temp = Convert.ToBoolean(message[29] - (char)48); 
+                this.w_zone_11 = Convert.ToBoolean(message[23] - 48);
 
-                this.high_temp = Convert.ToBoolean(message[30] - (char)48); 
+                this.w_zone_12 = Convert.ToBoolean(message[24] - 48);
 
 
 
-                this.power_off = Convert.ToBoolean(message[31] - (char)48);
+                this.ext_ADC_LOW = Convert.ToBoolean(message[25] - 48);
 
-                this.power_on = Convert.ToBoolean(message[32] - (char)48);
+                this.ext_ADC_HIGH = Convert.ToBoolean(message[26] - 48);
 
-                this.bat_low = Convert.ToBoolean(message[33] - (char)48);
 
-                this.bat_off = Convert.ToBoolean(message[34] - (char)48);
 
-                this.on_alarm = Convert.ToBoolean(message[35] - (char)48); 
+                this.low_sig = Convert.ToBoolean(message[27] - 48);
 
-                this.off_alarm = Convert.ToBoolean(message[36] - (char)48);
+                this.no_sig = Convert.ToBoolean(message[28] - 48);
 
-                this.alarm_button = Convert.ToBoolean(message[37] - (char)48); 
+                this.low_temp = Convert.ToBoolean(message[29] - 48); 
 
-                this.confirm = Convert.ToBoolean(message[38] - (char)48);
+                this.high_temp = Convert.ToBoolean(message[30] - 48); 
+
+
+
+                this.power_off = Convert.ToBoolean(message[31] - 48);
+
+                this.power_on = Convert.ToBoolean(message[32] - 48);
+
+                this.bat_low = Convert.ToBoolean(message[33] - 48);
+
+                this.bat_off = Convert.ToBoolean(message[34] - 48);
+
+                this.on_alarm = Convert.ToBoolean(message[35] - 48); 
+
+                this.off_alarm = Convert.ToBoolean(message[36] - 48);
+
+                this.alarm_button = Convert.ToBoolean(message[37] - 48); 
+
+                this.confirm = Convert.ToBoolean(message[38] - 48);
 
 
 
@@ -3223,17 +3223,17 @@ namespace Encoders
 
                 this.dlitelnost_impulsa = byte.Parse(message.Substring(40, 3));
 
-                this.reley_is_on = Convert.ToBoolean(message[43] - (char)48);
+                this.reley_is_on = Convert.ToBoolean(message[43] - 48);
 
 
 
-                this.s_tamper = Convert.ToBoolean(message[44] - (char)48);
+                this.s_tamper = Convert.ToBoolean(message[44] - 48);
 
-                this.s_battery = Convert.ToBoolean(message[45] - (char)48);
+                this.s_battery = Convert.ToBoolean(message[45] - 48);
 
-                this.s_test = Convert.ToBoolean(message[46] - (char)48);
+                this.s_test = Convert.ToBoolean(message[46] - 48);
 
-                this.s_jamming = Convert.ToBoolean(message[47] - (char)48);
+                this.s_jamming = Convert.ToBoolean(message[47] - 48);
 
 
 
@@ -3539,7 +3539,7 @@ namespace Encoders
 
                 this.Id = int.Parse(message.Substring(4, 2));
 
-                this.button_on = Convert.ToBoolean(message[6] - (char)48);
+                this.button_on = Convert.ToBoolean(message[6] - 48);
 
                 if (this.button_on)
 
@@ -3567,15 +3567,15 @@ namespace Encoders
 
 
 
-                this.on_off_guard = Convert.ToBoolean(message[25] - (char)48); 
+                this.on_off_guard = Convert.ToBoolean(message[25] - 48); 
 
-                this.exit1 = Convert.ToBoolean(message[26] - (char)48);
+                this.exit1 = Convert.ToBoolean(message[26] - 48);
 
-                this.exit2 = Convert.ToBoolean(message[27] - (char)48);
+                this.exit2 = Convert.ToBoolean(message[27] - 48);
 
-                this.exit3 = Convert.ToBoolean(message[28] - (char)48);
+                this.exit3 = Convert.ToBoolean(message[28] - 48);
 
-                this.exit4 = Convert.ToBoolean(message[29] - (char)48);
+                this.exit4 = Convert.ToBoolean(message[29] - 48);
 
             }
 
@@ -3877,7 +3877,7 @@ namespace Encoders
 
                 this.pin_code = message.Substring(28, 5);
 
-                this.moneyCheckIsOn = Convert.ToBoolean(message[33] - (char)48);
+                this.moneyCheckIsOn = Convert.ToBoolean(message[33] - 48);
 
                 this.moneyTreshold = byte.Parse(message.Substring(34, 3));
 
@@ -4111,13 +4111,13 @@ namespace Encoders
 
                 this.off_btn_groups = Convert.ToByte(message.Substring(13, 3));
 
-                this.main_btn_on = Convert.ToBoolean(message[16] - (char)48);
+                this.main_btn_on = Convert.ToBoolean(message[16] - 48);
 
-                this.secondary_btn_on = Convert.ToBoolean(message[17] - (char)48);
+                this.secondary_btn_on = Convert.ToBoolean(message[17] - 48);
 
-                this.alarm_btn_on = Convert.ToBoolean(message[18] - (char)48);
+                this.alarm_btn_on = Convert.ToBoolean(message[18] - 48);
 
-                this.off_btn_on = Convert.ToBoolean(message[19] - (char)48);
+                this.off_btn_on = Convert.ToBoolean(message[19] - 48);
 
                 this.voice_msg = Convert.ToByte(message.Substring(20, 3));
 
@@ -4478,9 +4478,9 @@ namespace Encoders
                 this.name = "";
                 this.name_len = byte.Parse(message.Substring(6, 2));
                 this.name = TextProcessing.DecodeSMSText(message.Substring(8, 20), this.name_len);
-                this.on_guard = Convert.ToBoolean(message[28] - (char)48);
-                this.off_guard_monitor = Convert.ToBoolean(message[29] - (char)48);
-                this.on_guard_monitor = Convert.ToBoolean(message[30] - (char)48);
+                this.on_guard = Convert.ToBoolean(message[28] - 48);
+                this.off_guard_monitor = Convert.ToBoolean(message[29] - 48);
+                this.on_guard_monitor = Convert.ToBoolean(message[30] - 48);
 
                 this.sms_text = "";
                 this.sms_len = byte.Parse(message.Substring(31, 2));
@@ -4495,7 +4495,7 @@ namespace Encoders
                 this.groups_no = byte.Parse(message.Substring(99, 3));
                 this.voice_msg = byte.Parse(message.Substring(102, 3));
 
-                this.ignore_time_is_on = Convert.ToBoolean(message[105] - (char)48);
+                this.ignore_time_is_on = Convert.ToBoolean(message[105] - 48);
             }
 
             public static string Request(int Id)
