@@ -259,7 +259,7 @@ namespace Configurator
             dgvPower.Rows[num].Cells["power_sms_text"].Value = power.sms_text;
             dgvPower.Rows[num].Cells["power_trsh_ext"].Value = power.treshold_ext.ToString("00.00");
             dgvPower.Rows[num].Cells["power_trsh_int"].Value = power.treshold_int.ToString("00.00");
-            dgvPower.Rows[num].Cells["power_groups_no"].Value = Multizone_HW1.GetGroupsStirngFromByte(power.groups_no);
+            dgvPower.Rows[num].Cells["power_groups_no"].Value = Multizone_HW1.GetGroupsStringFromByte(power.groups_no);
             dgvPower.Rows[num].Cells["power_voice_message"].Value = Multizone_HW1.GetVoiceMsgFromByte(power.voice_msg);
             dgvPower.Rows[num].Cells["power_ignore_time_on"].Value = power.ignore_time_is_on;
         }
@@ -308,7 +308,7 @@ namespace Configurator
             dgvOwners.Rows[num].Cells["owner_low_sig"].Value = owner.low_sig;
             dgvOwners.Rows[num].Cells["owner_no_sig"].Value = owner.no_sig;
             dgvOwners.Rows[num].Cells["owner_temp"].Value = owner.temp;
-            dgvOwners.Rows[num].Cells["OwnerGroup"].Value = Multizone_HW1.GetGroupsStirngFromByte(owner.groups_no);
+            dgvOwners.Rows[num].Cells["OwnerGroup"].Value = Multizone_HW1.GetGroupsStringFromByte(owner.groups_no);
             dgvOwners.Rows[num].Cells["owner_power"].Value = owner.power;
             dgvOwners.Rows[num].Cells["owner_alarm_button"].Value = owner.alarm_button;
         }
@@ -321,13 +321,13 @@ namespace Configurator
         {
             var brelok = new Brelok(message);
             dgvBrelok.Rows[0].Cells["brelok_groups"].Value =
-                Multizone_HW1.GetGroupsStirngFromByte(brelok.main_btn_groups);
+                Multizone_HW1.GetGroupsStringFromByte(brelok.main_btn_groups);
             dgvBrelok.Rows[1].Cells["brelok_groups"].Value =
-                Multizone_HW1.GetGroupsStirngFromByte(brelok.secondary_btn_groups);
+                Multizone_HW1.GetGroupsStringFromByte(brelok.secondary_btn_groups);
             dgvBrelok.Rows[2].Cells["brelok_groups"].Value =
-                Multizone_HW1.GetGroupsStirngFromByte(brelok.alarm_btn_groups);
+                Multizone_HW1.GetGroupsStringFromByte(brelok.alarm_btn_groups);
             dgvBrelok.Rows[3].Cells["brelok_groups"].Value =
-                Multizone_HW1.GetGroupsStirngFromByte(brelok.off_btn_groups);
+                Multizone_HW1.GetGroupsStringFromByte(brelok.off_btn_groups);
             dgvBrelok.Rows[0].Cells["brelok_on"].Value = brelok.main_btn_on;
             dgvBrelok.Rows[1].Cells["brelok_on"].Value = brelok.secondary_btn_on;
             dgvBrelok.Rows[2].Cells["brelok_on"].Value = brelok.alarm_btn_on;
@@ -368,7 +368,7 @@ namespace Configurator
             dataGridView1.Rows[num].Cells["z_auto_check_time_on"].Value = zone.ignore_time_is_on;
             dataGridView1.Rows[num].Cells["status"].Value = zone.curr_state;
             dataGridView1.Rows[num].Cells["ZoneGroup"].Value =
-                Multizone_HW1.GetGroupsStirngFromByte(zone.groups_no);
+                Multizone_HW1.GetGroupsStringFromByte(zone.groups_no);
 
             // The voice message number is taken straight from characters 25 to 27 of the raw reply
             // rather than from the WiredZone object; a reply shorter than 28 characters throws
@@ -429,7 +429,7 @@ namespace Configurator
             dgvWirelessZones.Rows[num].Cells["wireless_on_guard_delay_time_is_on"].Value = zone.on_guard_delay_is_on;
             dgvWirelessZones.Rows[num].Cells["wireless_ignore_time_is_on"].Value = zone.ignore_time_is_on;
             dgvWirelessZones.Rows[num].Cells["wireless_group_no"].Value =
-                Multizone_HW1.GetGroupsStirngFromByte(zone.groups_no);
+                Multizone_HW1.GetGroupsStringFromByte(zone.groups_no);
             dgvWirelessZones.Rows[num].Cells["wireless_code"].Value = zone.GetCodeString();
             dgvWirelessZones.Rows[num].Cells["wireless_voice_message"].Value =
                 Multizone_HW1.GetVoiceMsgFromByte(zone.voice_msg);
@@ -466,7 +466,7 @@ namespace Configurator
             dataGridView3.Rows[num].Cells["volt"].Value = zone.treshold.ToString("00.00");
             dataGridView3.Rows[num].Cells["dataGridViewTextBoxColumn4"].Value = zone.curr_voltage.ToString("00.00");
             dataGridView3.Rows[num].Cells["ADCGroup"].Value =
-                Multizone_HW1.GetGroupsStirngFromByte(zone.groups_no);
+                Multizone_HW1.GetGroupsStringFromByte(zone.groups_no);
             dataGridView3.Rows[num].Cells["a_voice_message"].Value =
                 Multizone_HW1.GetVoiceMsgFromByte(zone.voice_msg);
             dataGridView3.Rows[num].Cells["dataGridViewTextBoxColumn5"].Value = zone.sms_text;
@@ -486,7 +486,7 @@ namespace Configurator
 
             dataGridView4.Rows[num].Cells["dataGridViewTextBoxColumn6"].Value = (num + 1) + " (" + s + ")";
             dataGridView4.Rows[num].Cells["exits_group"].Value =
-                Multizone_HW1.GetGroupsStirngFromByte(exitZone.groups_no);
+                Multizone_HW1.GetGroupsStringFromByte(exitZone.groups_no);
             dataGridView4.Rows[num].Cells["exits_invert"].Value = exitZone.invert;
             dataGridView4.Rows[num].Cells["exits_z1"].Value = exitZone.zone_1;
             dataGridView4.Rows[num].Cells["exits_z2"].Value = exitZone.zone_2;

@@ -134,7 +134,7 @@ namespace Configurator
             dataGridView8.Rows[num].Cells["temp_filter_units"].Value = data.filter_units;
             dataGridView8.Rows[num].Cells["temp_ignore_on"].Value = data.ignore_time_is_on;
             dataGridView8.Rows[num].Cells["temp_curr"].Value = data.curr_temp;
-            dataGridView8.Rows[num].Cells["TempGroup"].Value = Encoders.Multizone_HW1.GetGroupsStirngFromByte(data.groups_no);
+            dataGridView8.Rows[num].Cells["TempGroup"].Value = Encoders.Multizone_HW1.GetGroupsStringFromByte(data.groups_no);
             dataGridView8.Rows[num].Cells["temp_voice_message"].Value = Encoders.Multizone_HW1.GetVoiceMsgFromByte(data.voice_msg);
             dataGridView8.Rows[num].Cells["temp_activation"].Value = data.treshold_act;
         }
@@ -166,7 +166,7 @@ namespace Configurator
             dataGridView6.Rows[num].Cells["dataGridViewComboBoxColumn4"].Value = data.filter_units;
             dataGridView6.Rows[num].Cells["sig_ignore_on"].Value = data.ignore_time_is_on;
             dataGridView6.Rows[num].Cells["dataGridViewTextBoxColumn14"].Value = data.curr_signal;
-            dataGridView6.Rows[num].Cells["SigGroup"].Value = Encoders.Multizone_HW1.GetGroupsStirngFromByte(data.groups_no);
+            dataGridView6.Rows[num].Cells["SigGroup"].Value = Encoders.Multizone_HW1.GetGroupsStringFromByte(data.groups_no);
             dataGridView6.Rows[num].Cells["sig_voice_message"].Value = Encoders.Multizone_HW1.GetVoiceMsgFromByte(data.voice_msg);
         }
 

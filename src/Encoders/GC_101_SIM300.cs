@@ -72,7 +72,7 @@ namespace Encoders
             /// The Filter strings are kept as public static fields per class, and none of the shown
             /// code reads them.
             /// </summary>
-            public static string Fileter = "HWI";
+            public static string Filter = "HWI";
         }
 
         public class Owner

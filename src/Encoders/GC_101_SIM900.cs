@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 
 namespace Encoders
 {
@@ -86,7 +85,7 @@ namespace Encoders
 
         public class HWInfo
         {
-            public static string Fileter = "HWI";
+            public static string Filter = "HWI";
             public ConfiguratorTypes ConfigType = ConfiguratorTypes.Unknown;
 
             public HWInfo()

@@ -34,7 +34,7 @@ namespace Encoders
         }
 
         // Битовая маска групп в строку вида "0;2;5"
-        public static string GetGroupsStirngFromByte(byte groupByte)
+        public static string GetGroupsStringFromByte(byte groupByte)
         {
             int groups = groupByte;
             string result = "";
@@ -126,7 +126,7 @@ namespace Encoders
         /// </summary>
         public class HWInfo
         {
-            public static string Fileter = "HWI";
+            public static string Filter = "HWI";
             public ConfiguratorTypes ConfigType = ConfiguratorTypes.Unknown;
 
             public HWInfo()

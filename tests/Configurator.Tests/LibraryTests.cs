@@ -54,7 +54,7 @@ namespace Configurator.Tests
             Assert.Equal("мин", read.filter_units);
             Assert.Equal(15, read.alarm_delay_time);
             Assert.Equal("Открыт", read.curr_state);
-            Assert.Equal("0;1", Multizone_HW1.GetGroupsStirngFromByte(read.groups_no));
+            Assert.Equal("0;1", Multizone_HW1.GetGroupsStringFromByte(read.groups_no));
             Assert.Equal("нет", Multizone_HW1.GetVoiceMsgFromByte(read.voice_msg));
             Assert.Equal("Дверь", read.sms_text);
             // The whole-configuration list asks for all four wired zones.
