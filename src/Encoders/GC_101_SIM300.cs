@@ -942,8 +942,8 @@ namespace Encoders
                 double coefficient = VoltageKoefficient;
                 // Device units are converted back to volts. The treshold setter then clamps the
                 // result to 0..16.
-                treshold = (float)(float)(int.Parse(message.Substring(44, 3)) * coefficient);
-                curr_voltage = (float)(float)(int.Parse(message.Substring(47, 3)) * coefficient);
+                treshold = (float)(int.Parse(message.Substring(44, 3)) * coefficient);
+                curr_voltage = (float)(int.Parse(message.Substring(47, 3)) * coefficient);
                 sms_text = TextProcessing.DecodeSMSText(message.Substring(50, 60), sms_len);
                 time_to_wait = byte.Parse(message.Substring(110, 3));
                 group_no = byte.Parse(message[113].ToString());

@@ -2250,11 +2250,11 @@ namespace Encoders
                 this.ignore_time_is_on = Convert.ToBoolean(message[18] - 48);
 
                 // Goes through the setter, so a reading above 16 V is stored as 16.
-                this.treshold = (float)(float)(int.Parse(message.Substring(19, 3))*VoltageKoefficient); 
+                this.treshold = (float)(int.Parse(message.Substring(19, 3))*VoltageKoefficient); 
 
 
 
-                this.curr_voltage = (float)(float)(int.Parse(message.Substring(22, 3)) * VoltageKoefficient); 
+                this.curr_voltage = (float)(int.Parse(message.Substring(22, 3)) * VoltageKoefficient); 
 
                 this.groups_no = byte.Parse(message.Substring(25, 3));
 
@@ -4486,10 +4486,10 @@ namespace Encoders
                 this.sms_len = byte.Parse(message.Substring(31, 2));
                 this.sms_text = TextProcessing.DecodeSMSText(message.Substring(33, 60), this.sms_len);
 
-                float treshold = (float)(float)(int.Parse(message.Substring(93, 3)) * VoltageKoefficient);
+                float treshold = (float)(int.Parse(message.Substring(93, 3)) * VoltageKoefficient);
                 this.treshold_ext = treshold;
 
-                treshold = (float)(float)(int.Parse(message.Substring(96, 3)) * VoltageKoefficient);
+                treshold = (float)(int.Parse(message.Substring(96, 3)) * VoltageKoefficient);
                 this.treshold_int = treshold; 
 
                 this.groups_no = byte.Parse(message.Substring(99, 3));
