@@ -25,7 +25,7 @@ namespace Configurator
     {
  
         /// <summary>
-        /// Looks up help text for a grid column in the TooLTips document. A missing node, or a name
+        /// Looks up help text for a grid column in the ToolTips document. A missing node, or a name
         /// with an apostrophe that breaks the XPath, yields text starting with "ERROR" instead of
         /// an exception.
         /// </summary>
@@ -34,7 +34,7 @@ namespace Configurator
             string s = "";
             try
             {
-                XmlNode node = TooLTips.DocumentElement;
+                XmlNode node = ToolTips.DocumentElement;
                 string XPath = @"DataGridView[@Name='" + dgvName + @"']/Column[@Name='" + colName + @"']";
                 XmlNode n = node.SelectSingleNode(XPath);
                 s = n.InnerText;
@@ -46,7 +46,7 @@ namespace Configurator
             return s;
         }
  
-        private void showdDgvToolTip(DataGridViewColumn col)
+        private void showDgvToolTip(DataGridViewColumn col)
         {
             Point lockDownp;
             lockDownp = col.DataGridView.PointToClient(Control.MousePosition);
@@ -66,7 +66,7 @@ namespace Configurator
         private void dgvOwners_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
             // Row index -1 is the column header row, so data cells get no tip.
-            if (e.RowIndex == -1) showdDgvToolTip(((DataGridView)sender).Columns[e.ColumnIndex]);
+            if (e.RowIndex == -1) showDgvToolTip(((DataGridView)sender).Columns[e.ColumnIndex]);
         }
  
         #region GetComPorts
@@ -105,7 +105,7 @@ namespace Configurator
             }
         }
  
-        private delegate void ProgressBarMasimum(int num);
+        private delegate void ProgressBarMaximum(int num);
         private delegate void empty_delegate();
         private delegate void string_delegate(string message);
  

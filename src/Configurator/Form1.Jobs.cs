@@ -148,7 +148,7 @@ namespace Configurator
 
             // The progress bar maximum is the total number of messages the full write is expected
             // to send, summed across all sections.
-            set_progres_bar_value(owner_num_sms
+            set_progress_bar_value(owner_num_sms
                             + zone_num_sms
                             + adc_num_sms
                             + exit_num_sms
@@ -392,7 +392,7 @@ namespace Configurator
         /// empty or null cell is written as the text Null, because an empty element gives the
         /// loader no text node.
         /// </summary>
-        private void write_data_girid(DataGridView dgv, XmlTextWriter xmlwriter)
+        private void write_data_grid(DataGridView dgv, XmlTextWriter xmlwriter)
         {
 
             xmlwriter.WriteStartElement("DataGridView");
@@ -462,7 +462,7 @@ namespace Configurator
 
             if (ctrl.GetType().Name == "DataGridView")
             {
-                write_data_girid((DataGridView)ctrl, xmlwriter);
+                write_data_grid((DataGridView)ctrl, xmlwriter);
             }
 
             if (ctrl.GetType().Name == "TextBox")

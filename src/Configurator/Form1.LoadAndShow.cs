@@ -158,7 +158,7 @@ namespace Configurator
             // otherwise GetManifestResourceStream returns null and the StreamReader constructor
             // throws.
             var reader=new System.IO.StreamReader(_assembly.GetManifestResourceStream("Configurator.Resources.tooltips_attributes.xml"));
-            TooLTips.Load(reader);
+            ToolTips.Load(reader);
             reader.Close();
             // Starts with the custom tooltip hidden until the mouse enters a cell.
             toolTip.hideTTP();
@@ -168,7 +168,7 @@ namespace Configurator
         /// Sends PROG to the selected port to switch the device's data link off. Returns false if
         /// no port is chosen or it cannot be opened, true after the command has been sent.
         /// </summary>
-        private bool swich_of_gsm()
+        private bool switch_off_gsm()
         {
             // An empty port name means no port was chosen, so nothing is sent.
             if (comboBox1.Text != "")

@@ -501,7 +501,7 @@ namespace Configurator
 
         void button1_Click(object sender, EventArgs e)
         {
-            set_progres_bar_value(owner_num_sms + zone_num_sms + adc_num_sms + 
+            set_progress_bar_value(owner_num_sms + zone_num_sms + adc_num_sms + 
                 exit_num_sms + owner_num_notiffs + others_num_sms + signal_num_sms + 
                 temp_num_sms + wireless_num_sms + brelok_num_sms + buttons_num_sms + power_num_sms);
             read_data();

@@ -705,11 +705,11 @@ namespace Configurator
 		/// Can be called from a worker thread. In that case the call is re-posted to the UI thread
 		/// with Invoke, because the control may only be touched there.
 		/// </summary>
-		private void set_progres_bar_value(int num)
+		private void set_progress_bar_value(int num)
 		{
 			if (this.InvokeRequired)
 			{
-				ProgressBarMasimum p = new ProgressBarMasimum(set_progres_bar_value);
+				ProgressBarMaximum p = new ProgressBarMaximum(set_progress_bar_value);
 				this.Invoke(p, new object[] { num });
 			}
 			else

@@ -52,7 +52,7 @@ namespace Configurator
 		/// </summary>
 		TcpListener listener = new TcpListener( 25000);
 		CustomToolTipDemo.CustomizedToolTip toolTip = new CustomToolTipDemo.CustomizedToolTip();
-		XmlDocument TooLTips = new XmlDocument();
+		XmlDocument ToolTips = new XmlDocument();
 		Dictionary<string, string> WirelessCodes = new Dictionary<string, string>();
 		AutoResetEvent ev = new AutoResetEvent(true);
 		string com_port = "";
