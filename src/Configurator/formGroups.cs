@@ -18,29 +18,18 @@ namespace Configurator
         {
             Cell = cell;
             InitializeComponent();
-            string str = "";
-            bool flag = true;
-            str = Convert.ToString(Cell.Value);
-            flag = (str.Length == 0);
-            if (flag) grNone.Checked = true;
+            string str = Convert.ToString(Cell.Value);
+            if (str.Length == 0) grNone.Checked = true;
             foreach (string s in str.Split(';'))
             {
-                flag = (s == "0");
-                if (flag) gr0.Checked = true;
-                flag = (s == "1");
-                if (flag) gr1.Checked = true;
-                flag = (s == "2");
-                if (flag) gr2.Checked = true;
-                flag = (s == "3");
-                if (flag) gr3.Checked = true;
-                flag = (s == "4");
-                if (flag) gr4.Checked = true;
-                flag = (s == "5");
-                if (flag) gr5.Checked = true;
-                flag = (s == "6");
-                if (flag) gr6.Checked = true;
-                flag = (s == "7");
-                if (flag) gr7.Checked = true;
+                if (s == "0") gr0.Checked = true;
+                if (s == "1") gr1.Checked = true;
+                if (s == "2") gr2.Checked = true;
+                if (s == "3") gr3.Checked = true;
+                if (s == "4") gr4.Checked = true;
+                if (s == "5") gr5.Checked = true;
+                if (s == "6") gr6.Checked = true;
+                if (s == "7") gr7.Checked = true;
             }
         }
 
