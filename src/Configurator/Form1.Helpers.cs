@@ -1,21 +1,7 @@
 using System;
-using System.Collections.Concurrent;
-using System.ComponentModel;
 using System.Drawing;
-using System.Linq;
-using System.Text;
 using System.Windows.Forms;
- 
-using System.IO;
-using System.Diagnostics;
-using System.Security.Cryptography.X509Certificates;
-using System.Security.Cryptography;
-using System.Collections;
- 
-using System.Media;
- 
 using System.Xml;
-using CustomToolTipDemo;
 using System.Threading;
  
  
@@ -198,7 +184,7 @@ namespace Configurator
  
         int NumOfErrors = 0;
  
-        private Thread t = null;
+        private Thread WritingThread = null;
         private bool stop_writing = false;
         /// <summary>
         /// Writer thread body. It waits for a first device reply, sends "&lt;", then sends one
@@ -239,9 +225,8 @@ namespace Configurator
                     if (inc > FlashFile.Count) rec = FlashFile.Count - page * 256;
                     for (int i = 0; i < 256; i++)
                     {
-                        byte bb = b[i + page * 256];
                         // Sum of the 256 data bytes modulo 256. The header bytes are not included.
-                        check_sum = (byte)(check_sum + (byte)bb);
+                        check_sum = (byte)(check_sum + b[i + page * 256]);
                     }
                     // Frame: page high, page low, length high, length low, 256 data bytes,
                     // checksum. Page 3 gives the header 00 03 01 00.
@@ -258,8 +243,8 @@ namespace Configurator
                 }
                 if (!stop_writing)
                 {
-                    sp.Write(new byte[] { (byte)(255) }, 0, 1);
-                    sp.Write(new byte[] { (byte)(255) }, 0, 1);
+                    sp.Write(new byte[] { 0xFF }, 0, 1);
+                    sp.Write(new byte[] { 0xFF }, 0, 1);
                 }
             }
             if (!stop_writing)
@@ -282,8 +267,8 @@ namespace Configurator
                     if (NumOfErrors == 0) SamleEvent(this, null);
                 }
  
-                sp.Write(new byte[] { (byte)(255) }, 0, 1);
-                sp.Write(new byte[] { (byte)(255) }, 0, 1);
+                sp.Write(new byte[] { 0xFF }, 0, 1);
+                sp.Write(new byte[] { 0xFF }, 0, 1);
             }
             // Reached after success, stop or error alike. The port is closed and WriteComplete
             // raised in every case.
@@ -314,12 +299,12 @@ namespace Configurator
             {
                 return false;
             }
-            t = new Thread(new ThreadStart(FlashWriter));
+            WritingThread = new Thread(new ThreadStart(FlashWriter));
             // Foreground thread, so closing the form does not end the process while a transfer
             // runs.
-            t.IsBackground = false;
-            t.Priority = ThreadPriority.AboveNormal;
-            t.Start();
+            WritingThread.IsBackground = false;
+            WritingThread.Priority = ThreadPriority.AboveNormal;
+            WritingThread.Start();
             return true;
         }
  
@@ -341,7 +326,7 @@ namespace Configurator
                 sp.Close();
                 sp.Dispose();
             }
-            if (t != null && t.ThreadState == System.Threading.ThreadState.Running) t.Abort();
+            if (WritingThread != null && WritingThread.ThreadState == System.Threading.ThreadState.Running) WritingThread.Abort();
         }
     }
  
