@@ -544,7 +544,7 @@ namespace Configurator
                 ev.Set();
                 writerThread.Join(10000);
             }
-            l.StopWriting();
+            loader.StopWriting();
         }
         #endregion
         #region voice

@@ -345,15 +345,15 @@ namespace Configurator
             if (!(GPRS_connected || GPRS_waiting))
             {
                 set_status_label("ожидание подключения...");
-                tr = new Thread(new ThreadStart(connect_thread));
-                tr.CurrentCulture = new CultureInfo("en-US");
-                tr.Start();
+                GPRSThread = new Thread(new ThreadStart(connect_thread));
+                GPRSThread.CurrentCulture = new CultureInfo("en-US");
+                GPRSThread.Start();
             }
             else
             {
                 // Abort ends a thread still blocked in AcceptTcpClient. The listener is stopped
                 // last so that this press also covers the case where no client ever connected.
-                tr.Abort();
+                GPRSThread.Abort();
                 set_status_label("Отключено");
                 if (client != null)
                     client.Close();
@@ -363,7 +363,7 @@ namespace Configurator
                 button17.Text = "Подключиться";
                 button2.Enabled = false;
                 button1.Enabled = false;
-                tr = null;
+                GPRSThread = null;
                 GC.GetTotalMemory(true);
                 server.Stop();
             }
@@ -789,15 +789,15 @@ namespace Configurator
             
             String resp = System.Text.Encoding.ASCII.GetString(data);
 
-            String data11 = "<html><head><title>TEST PAGE2</title></head><body><p>The general text continues 111....</p></body></html>";
+            String html = "<html><head><title>TEST PAGE2</title></head><body><p>The general text continues 111....</p></body></html>";
 
             // Content-Length uses the character count, which equals the byte count only because
             // the page is plain ASCII.
-            String data2 = "HTTP/1.1 200 OK\r\nContent-Type: text/html; charset=utf-8\r\nContent-Length: " + data11.Length.ToString() + "\r\n\r\n" + data11;
-            Byte[] response12 = System.Text.Encoding.ASCII.GetBytes(data2);
+            String response = "HTTP/1.1 200 OK\r\nContent-Type: text/html; charset=utf-8\r\nContent-Length: " + html.Length.ToString() + "\r\n\r\n" + html;
+            Byte[] responseBytes = System.Text.Encoding.ASCII.GetBytes(response);
 
 
-            stream.Write(response12, 0, response12.Length);
+            stream.Write(responseBytes, 0, responseBytes.Length);
             server.Stop();
             client.Close();
         }
@@ -813,23 +813,23 @@ namespace Configurator
                 {
                     progressBar2.Value = 0;
 
-                    l = new SWLoader_v2(comboBox1.Text);
+                    loader = new SWLoader_v2(comboBox1.Text);
                     // Removing each handler before adding it keeps each one from being attached
                     // twice.
-                    l.SamleEvent -= new EventHandler(l_SamleEvent);
-                    l.WritingError -= new EventHandler(l_WritingError);
-                    l.WriteComplete -= new EventHandler(l_WriteComplete);
-                    l.WriteSuspend -= new EventHandler(l_WriteSuspend);
-                    l.SamleEvent += new EventHandler(l_SamleEvent);
-                    l.WritingError += new EventHandler(l_WritingError);
-                    l.WriteComplete += new EventHandler(l_WriteComplete);
-                    l.WriteSuspend += new EventHandler(l_WriteSuspend);
+                    loader.SamleEvent -= new EventHandler(loader_SamleEvent);
+                    loader.WritingError -= new EventHandler(loader_WritingError);
+                    loader.WriteComplete -= new EventHandler(loader_WriteComplete);
+                    loader.WriteSuspend -= new EventHandler(loader_WriteSuspend);
+                    loader.SamleEvent += new EventHandler(loader_SamleEvent);
+                    loader.WritingError += new EventHandler(loader_WritingError);
+                    loader.WriteComplete += new EventHandler(loader_WriteComplete);
+                    loader.WriteSuspend += new EventHandler(loader_WriteSuspend);
 
                     // The progress maximum is the value FillFlash returns for the chosen file;
                     // each SamleEvent adds one step.
-                    progressBar2.Maximum = l.FillFlash(textBox6.Text);
+                    progressBar2.Maximum = loader.FillFlash(textBox6.Text);
 
-                    if (!l.WriteFlash(comboBox1.Text))
+                    if (!loader.WriteFlash(comboBox1.Text))
                     {
                         MessageBox.Show("Не удалось открыть порт.\r\nУбедитесь что он выбран и не занят другим приложением");
                         return;
@@ -845,17 +845,17 @@ namespace Configurator
             }
             if (button21.Text == "Остановить")
             {
-                l.StopWriting();
+                loader.StopWriting();
                 Reset_Writing_Controls();
             }
         }
 
-        void l_WriteSuspend(object sender, EventArgs e)
+        void loader_WriteSuspend(object sender, EventArgs e)
         {
             MessageBox.Show("Запись остановлена", "Multizone III", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
-        void l_WriteComplete(object sender, EventArgs e)
+        void loader_WriteComplete(object sender, EventArgs e)
         {
             MessageBox.Show("Запись окончена", "Multizone III", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -863,7 +863,7 @@ namespace Configurator
         /// <summary>
         /// The loader raises events off the UI thread, so progress updates go through Invoke.
         /// </summary>
-        void l_SamleEvent(object sender, EventArgs e)
+        void loader_SamleEvent(object sender, EventArgs e)
         {
             empty_delegate d = new empty_delegate(ProgressBar2Increase);
             this.Invoke(d);
@@ -880,7 +880,7 @@ namespace Configurator
             button21.Text = "Записать";
         }
 
-        void l_WritingError(object sender, EventArgs e)
+        void loader_WritingError(object sender, EventArgs e)
         {
             MessageBox.Show("Ошибка записи, попробуйте еще раз");
             Reset_Writing_Controls();

@@ -84,10 +84,10 @@ namespace Configurator
 
             dataGridView8.Rows.Add(2);
 
-            // Replies are collected for 200 ms after the timer starts before t_Tick processes
-            // them.
-            t.Interval = 200;
-            t.Tick += new EventHandler(t_Tick);
+            // Replies are collected for 200 ms after the timer starts before replyTimer_Tick
+            // processes them.
+            replyTimer.Interval = 200;
+            replyTimer.Tick += new EventHandler(replyTimer_Tick);
             timer1.Start();
 
             // Built-in cell tooltips are turned off in every grid so only the custom tooltip shown
@@ -208,9 +208,9 @@ namespace Configurator
             return true;
         }
 
-        private void t_Tick(object sender, EventArgs e)
+        private void replyTimer_Tick(object sender, EventArgs e)
         {
-            t.Stop();
+            replyTimer.Stop();
             // Processes whatever text has accumulated since the last tick; the timer is stopped
             // first so a slow handler cannot be re-entered by the next tick.
             process_message(serial_port_result);

@@ -521,7 +521,7 @@ namespace Configurator
             else
             {
                 //прекращаем ждать данных
-                t.Stop();
+                replyTimer.Stop();
             }
         }
 
@@ -534,7 +534,7 @@ namespace Configurator
             }
             else
             {
-                t.Start();
+                replyTimer.Start();
             }
         }
 

@@ -24,7 +24,7 @@ namespace Configurator
 		/// </summary>
 		private double VoltageKoefficient = 0.06645751633986928;
 		private formGroups frmGroups = null;
-		private System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+		private System.Windows.Forms.Timer replyTimer = new System.Windows.Forms.Timer();
 		/// <summary>
 		/// Device code to text, indexed by code. It is filled by fill_lists in the same order as
 		/// the codes in win_to_dev.
@@ -93,8 +93,8 @@ namespace Configurator
 		TcpClient client = null;
 		TcpListener server = null;
 		bool GPRS_waiting = false;
-		Thread tr = null;
-		SWLoader.SWLoader_v2 l = new SWLoader.SWLoader_v2();
+		Thread GPRSThread = null;
+		SWLoader.SWLoader_v2 loader = new SWLoader.SWLoader_v2();
 		Thread CSDThread = null;
 
         public Form1() {
