@@ -306,18 +306,18 @@ namespace Configurator
                 {
                     // In GPRS mode the reply is read straight from the stream, packet by packet
                     // until its line end, and it is limited to 1024 bytes.
-                    byte[] outBuffer = new byte[1024];
+                    byte[] readBuffer = new byte[1024];
                     byte[] writeBuffer = System.Text.Encoding.ASCII.GetBytes(command);
                     stream.Write(writeBuffer, 0, writeBuffer.Length);
                     int count = 0, read;
                     do
                     {
-                        read = stream.Read(outBuffer, count, outBuffer.Length - count);
+                        read = stream.Read(readBuffer, count, readBuffer.Length - count);
                         count += read;
-                    } while (read > 0 && count < outBuffer.Length && outBuffer[count - 1] != '\n');
+                    } while (read > 0 && count < readBuffer.Length && readBuffer[count - 1] != '\n');
                     // The decoded string keeps the unused zero bytes of the buffer at its end.
                     // Only the prefix checks in process_message rely on its start.
-                    string answer = System.Text.Encoding.ASCII.GetString(outBuffer);
+                    string answer = System.Text.Encoding.ASCII.GetString(readBuffer);
                     process_message(answer);
                 }
             } while (readDeviceResult == false);

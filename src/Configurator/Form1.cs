@@ -277,9 +277,6 @@ namespace Configurator
 				}
 				dataGridView1.CellValueChanged += new DataGridViewCellEventHandler(dataGridView1_CellValueChanged);
 				dataGridView3.CellValueChanged += new DataGridViewCellEventHandler(dataGridView3_CellValueChanged);
-				// dataGridView6 and dataGridView8 are re-subscribed here although this setter
-				// never unsubscribed them, so each call adds one more handler to those grids and
-				// their change handlers then run repeatedly.
 				dataGridView6.CellValueChanged += new DataGridViewCellEventHandler(dataGridView6_CellValueChanged);
 				dataGridView8.CellValueChanged += new DataGridViewCellEventHandler(dataGridView8_CellValueChanged);
 				dgvWirelessZones.CellValueChanged += new DataGridViewCellEventHandler(dgvWirelessZones_CellValueChanged);
